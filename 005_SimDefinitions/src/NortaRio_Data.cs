@@ -105,7 +105,11 @@ namespace SimDefinitions
 
     public enum ModLoc : byte
     {
-        NA, CAP, FO, L, R, D
+        NA, CAP, FO, L, R, D,
+        /// <summary>
+        /// none means any location in a lookup; CENTER and BOTTOM place a pedestal IDC.
+        /// </summary>
+        none, CENTER, BOTTOM
     }
 
     public enum MCPouts : byte
