@@ -1,6 +1,5 @@
 using AlbatrossService;
 using SimDefinitions;
-using GartevoComm;
 using GartevoFlightSimModules;
 using GartevoFlightSimModules.LogData;
 using GartevoFlightSimModules.Modules;

@@ -17,7 +17,7 @@ using System.Net.Sockets;
 using GartevoFlightSimModules;
 using SimDefinitions;
 using SimDefinitions.Events;
-using GartevoAlbatrossService;
+using AlbatrossService;
 
 
 using Microsoft.FlightSimulator.SimConnect;

@@ -2,9 +2,8 @@ using GartevoFlightSimModules;
 using GartevoFlightSimModules.Modules;
 using GartevoFlightSimModules.Modules.Pedestal;
 using SimCards;
-using RalmeRo.Protocol;
 using RalmeRo.Properties;
-using RalmeRo.SimDefinitions;
+using SimDefinitions;
 using RalmeRo.Views;
 using Microsoft.FlightSimulator.SimConnect;
 using System;
@@ -18,7 +17,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
-using XPlaneConnector;
+using XPGartevoConnector;
 
 namespace RalmeRo
 {

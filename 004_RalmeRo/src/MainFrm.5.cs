@@ -9,7 +9,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using SisCon = MireFen64;
+using SisCon = MireFen;
 using SimDefinitions;
 using SimDefinitions.IFly;
 using SimDefinitions.PMDG;
@@ -25,7 +25,6 @@ using GartevoFlightSimModules.Modules.MIP;
 using GartevoFlightSimModules.Modules.FOVER;
 using SimCards;
 using RalmeRo.IFly;
-using RalmeRo.PMDG;
 using WideGartevoConnector = XPGartevoConnector.XPlaneConnector;
 
 namespace RalmeRo

@@ -19,8 +19,6 @@ using System.Windows.Forms;
 using Microsoft.FlightSimulator.SimConnect;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using GartevoFlightSimModules.Utils;
-using RalmeRo.Comm;
 
 namespace RalmeRo
 {
@@ -36,13 +34,6 @@ namespace RalmeRo
         private readonly SimulatorMode activeSimulatorMode = Program.ActiveSimulatorMode;
         private bool IsZibo => activeSimulatorMode == SimulatorMode.Zibo;
         private System.Timers.Timer moAutoConnectTimer;
-        private enum SimConnectionState
-        {
-            Disconnected,
-            Connecting,
-            Connected,
-            Disconnecting
-        }
 
         private SimConnectionState meSimConnectionState = SimConnectionState.Disconnected;
         private int miAutoConnectUiPending;
@@ -393,8 +384,8 @@ namespace RalmeRo
 
         /// <summary>
         /// A restart requested after cleanup has finished goes straight to
-        /// Program.RestartRequested. Before that, it is kept in mbRestartRequested and handed to
-        /// CleanupAfterFormClosing. Both paths then close the form.
+        /// Program.RestartRequested. Before that, it is kept in mbRestartRequested, which FormClosing
+        /// copies to Program when its cleanup is done. Both paths then close the form.
         /// </summary>
         private void RequestApplicationRestart()
         {
@@ -683,93 +674,6 @@ namespace RalmeRo
         private void rb737MAX_CheckedChanged(object sender, EventArgs e)
         {
             picSim.Image = Resources._737max2;
-        }
-
-        /// <summary>
-        /// Closing runs in two passes. The first pass cancels the close, shuts everything down and
-        /// then calls Close again. The second pass finds mbCloseCleanupCompleted set and returns at
-        /// once, so the form really closes.
-        /// </summary>
-        private async void MainFrm_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (mbCloseCleanupCompleted)
-            {
-                return;
-            }
-
-            // The close is always cancelled here, because the shutdown below awaits. Without this
-            // the form would be disposed while that work is still running.
-            e.Cancel = true;
-
-            // Further close requests made while shutdown is under way, such as repeated clicks on
-            // the X or Exit, are swallowed rather than starting a second cleanup.
-            if (mbCloseInProgress)
-            {
-                return;
-            }
-
-            mbCloseInProgress = true;
-            RalmeRoDiagnostics.WriteRuntime("Closing requested.", false);
-
-            try
-            {
-                moAutoConnectTimer?.Stop();
-                moAutoConnectTimer?.Dispose();
-                moAutoConnectTimer = null;
-
-                moReleaseCheckCts?.Cancel();
-                moSimCardScanCts?.Cancel();
-
-                if (IsIFly || iflyClient != null)
-                {
-                    StopIFly(false);
-                }
-
-                StopXPlane();
-
-                if (meSimConnectionState != SimConnectionState.Disconnected)
-                {
-                    CloseConnectionWithServer(false);
-                }
-
-                // Each wait is capped at 3 seconds, so a hung release check, card scan or cleanup
-                // can add at most about 6 seconds to closing. Tasks still running after their cap
-                // are left to finish on their own.
-                Task tasks = Task.WhenAll(SafeTask(moReleaseCheckTask), SafeTask(moSimCardScanTask));
-                await Task.WhenAny(tasks, Task.Delay(TimeSpan.FromSeconds(3)));
-
-                // The cleanup runs on a pool thread, so the UI thread keeps pumping messages while
-                // it waits.
-                Task cleanup = Task.Run(() => CleanupAfterFormClosing(mbRestartRequested));
-                await Task.WhenAny(cleanup, Task.Delay(TimeSpan.FromSeconds(3)));
-
-                mbCloseCleanupCompleted = true;
-                mbRestartRequested = false;
-
-                // Continuations after the awaits may not be on the UI thread, so the second Close
-                // is marshalled when needed.
-                if (InvokeRequired)
-                {
-                    BeginInvoke(new MethodInvoker(() => Close()));
-                }
-                else
-                {
-                    Close();
-                }
-
-                return;
-            }
-            finally
-            {
-                // This is reached only when an exception left the cleanup unfinished. Resetting
-                // the flags lets a later close request start again from scratch.
-                if (!mbCloseCleanupCompleted)
-                {
-                    mbCloseInProgress = false;
-                    mbRestartRequested = false;
-                    RalmeRoDiagnostics.WriteRuntime("Closing aborted before cleanup completion.", false);
-                }
-            }
         }
 
         private void UnsubscribeApplicationEvents()
