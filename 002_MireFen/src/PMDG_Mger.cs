@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using SimDefinitions.Events;
+using SimDefinitions.PMDG;
 using SimCards;
 using GartevoFlightSimModules;
 using GartevoFlightSimModules.Events;

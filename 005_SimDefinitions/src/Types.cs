@@ -167,6 +167,7 @@ namespace SimDefinitions
     public enum DATA_REQUEST_ID : int
     {
         DATA_REQUEST = 0,
+        PMDG_NG3_DATA_REQUEST,
     }
     // Data definitions
     public enum DataDefinition : int
