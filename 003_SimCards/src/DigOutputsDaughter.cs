@@ -64,6 +64,13 @@ namespace SimCards
         }
 
         /// <summary>
+        /// Nothing is cached here: every output telegram carries the whole output image.
+        /// </summary>
+        internal void InvalidateOutputStateCache()
+        {
+        }
+
+        /// <summary>
         /// Output numbers are 1-based. Zero, negatives and anything above 64 are rejected before a
         /// bit is touched.
         /// </summary>

@@ -1120,6 +1120,14 @@ namespace SimCards
         //*************************************************************************
 
         //*************************************************************************
+        /// <summary>
+        /// True for the mother firmware that carries the ADC daughter telegrams (1.6 and later).
+        /// </summary>
+        public static bool IsR32Firmware(string sFirmware)
+        {
+            return Version.TryParse(sFirmware, out Version loVersion) && loVersion >= new Version(1, 6);
+        }
+        //*************************************************************************
         public static byte ConvertAsciiToSegment(int iVal)
         {
             // Negative or out-of-range values return code 90, the same fallback used by

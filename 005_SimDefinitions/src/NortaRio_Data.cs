@@ -9,7 +9,8 @@ namespace SimDefinitions
     /// </summary>
     public enum DaughterPos : byte
     {
-        Out64_1, Out64_2, Servos14, Displays32_1, ADO11, ADC11, Displays32_2
+        Out64_1, Out64_2, Servos14, Displays32_1, ADO11, ADC11, Displays32_2,
+        Pos1 = Out64_1, Pos2 = Out64_2, Pos3 = Servos14, Pos4 = Displays32_1, Pos6 = ADC11, Pos7 = Displays32_2
     }
 
     public enum LedType : byte
@@ -52,7 +53,8 @@ namespace SimDefinitions
 
     public enum OutType : byte
     {
-        DigOut, Display
+        DigOut, Display,
+        OutputsDigital = DigOut, NORMAL = DigOut
     }
 
     public enum ElemType : byte
@@ -63,7 +65,9 @@ namespace SimDefinitions
 
     public enum InputsSource : byte
     {
-        MotherBoard, Inp64_1, Inp64_2, ADC11
+        MotherBoard, Inp64_1, Inp64_2, ADC11,
+        InputMother = MotherBoard, InputInp64_1 = Inp64_1, InputInp64_2 = Inp64_2, InputAdc11 = ADC11,
+        TCP = 0xFE
     }
 
     public enum OutTelType : byte

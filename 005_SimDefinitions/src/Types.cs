@@ -10,7 +10,7 @@ namespace SimDefinitions
         /// Zero is the default of the enum, so an unset or newly allocated pin role reads as NoData
         /// rather than as a real role.
         /// </summary>
-        NoData = 0,
+        NoData = 0, NONE = NoData,
         /// <summary>
         /// GND, _5V and _12V begin with an underscore or letters because a C# identifier cannot
         /// start with a digit.
