@@ -31,9 +31,6 @@ namespace SimCards
     }
 
 
-    /// <summary>
-    /// Value is not set by the constructor and starts false.
-    /// </summary>
     public class DigInput
     {
         public bool Value;
@@ -73,7 +70,7 @@ namespace SimCards
         /// </summary>
         public void AddInput(BoardPin oPin, SimCardBoardID iID)
         {
-            DigInput oDigInput = new DigInput(oPin);
+            DigInput oDigInput = new DigInput(oPin) { Value = oPin.State };
             mlChangedInputs.Add(oDigInput);
             SimCardID = iID;
         }
@@ -84,16 +81,13 @@ namespace SimCards
                 return mlChangedInputs;
             }
         }
-        /// <summary>
-        /// Matches the connector PinNo, not the IOPinNo.
-        /// </summary>
         public DigInput FindInput(int iInput)
         {
-            return mlChangedInputs.Find(item => item.SC_Pin.PinNo == iInput);
+            return mlChangedInputs.Find(item => item.SC_Pin.IOPinNo == iInput);
         }
 
         /// <summary>
-        /// Only the SC64DI boards are split: inputs below 32 give DI_IO1, the rest DI_IO2. Any
+        /// Only the SC64DI boards are split: inputs 1-32 give DI_IO1, the rest DI_IO2. Any
         /// other board yields SIM_INTERF.
         /// </summary>
         public BoardConnID GetConnID(int iInput)
@@ -105,7 +99,7 @@ namespace SimCards
                 case SimCardBoardID.SC64DI_IF500:
                 case SimCardBoardID.SC64DI_IF501:
                 case SimCardBoardID.SC64DI_IF502:
-                    if (iInput < 32)
+                    if (iInput <= 32)
                         iID = BoardConnID.DI_IO1;
                     else
                         iID = BoardConnID.DI_IO2;

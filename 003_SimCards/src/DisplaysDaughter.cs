@@ -335,26 +335,23 @@ namespace SimCards
                 if (bPoints)
                     iVal |= 128;
 
-                // One telegram built from Group1's kept payload is reused for all groups, changing
-                // only byte 4.
-                TelAsBytes = CreateDispTel(bKeepPrevValInGroup, SimCardDispGroup.Group1);
-
-                //change only the display bytes. The brightness and instructions will not change
-                for (int i = 5; i < 13; i++)
-                {
-                    // With keep, the value is ORed onto the existing segment bits instead of
-                    // replacing them.
-                    if (bKeepPrevValInGroup)
-                        TelAsBytes[i] = (byte)(TelAsBytes[i] | iVal);
-                    else
-                        TelAsBytes[i] = iVal;
-                }
-
-                //repeat sending for all groups...
+                //repeat sending for all groups, each from its own kept payload...
                 SimCardDispGroup[] myGroups = (SimCardDispGroup[])System.Enum.GetValues(typeof(SimCardDispGroup));
 
                 foreach (SimCardDispGroup iGroup in myGroups)
                 {
+                    TelAsBytes = CreateDispTel(bKeepPrevValInGroup, iGroup);
+
+                    //change only the display bytes. The brightness and instructions will not change
+                    for (int i = 5; i < 13; i++)
+                    {
+                        // With keep, the value is ORed onto the existing segment bits instead of
+                        // replacing them.
+                        if (bKeepPrevValInGroup)
+                            TelAsBytes[i] = (byte)(TelAsBytes[i] | iVal);
+                        else
+                            TelAsBytes[i] = iVal;
+                    }
                     TelAsBytes[4] = Convert.ToByte(iGroup);
 
                     if (IsDisplayTelegramUnchanged(iGroup, TelAsBytes))

@@ -197,13 +197,12 @@ namespace SimCards
             SetHostIP("");
             HostPort = iHostPort;
 
-            // Ports 1160, 1170 and 1180 and above match no range and leave GartevoSimulator
-            // unchanged.
+            // Ports 1180 and above match no range and leave GartevoSimulator unchanged.
             if (iHostPort < 1160)
                 GartevoSimulator = GartevoSim.GartevoMorro;
-            if ((iHostPort > 1160) && (iHostPort < 1170))
+            if ((iHostPort >= 1160) && (iHostPort < 1170))
                 GartevoSimulator = GartevoSim.GartevoSNArenal;
-            if ((iHostPort > 1170) && (iHostPort < 1180))
+            if ((iHostPort >= 1170) && (iHostPort < 1180))
                 GartevoSimulator = GartevoSim.GartevoVVerdes;
 
             RecTimeout = 100;
@@ -1414,9 +1413,9 @@ namespace SimCards
         /// <param name="iPot">(0 to 3)</param>
         public int GetPotVal(byte iPot)
         {
-            // iPot is a starting byte, not a two-byte slot: iPot 1 reads bytes 1 and 2. The value
-            // is little-endian, so bytes 0x34 and 0x12 give 4660.
-            BitArray resultBits = new BitArray(CuAnalogInputsBytes.Skip(iPot).Take(2).ToArray());  // works with only 2 analogues
+            // Each pot is a two-byte slot: iPot 1 reads bytes 2 and 3. The value is little-endian,
+            // so bytes 0x34 and 0x12 give 4660.
+            BitArray resultBits = new BitArray(CuAnalogInputsBytes.Skip(iPot * 2).Take(2).ToArray());
             return getIntFromBitArray(resultBits);
         }
 
@@ -1870,23 +1869,20 @@ namespace SimCards
                 if (bPoints)
                     iVal = (byte)(iVal | (byte)(0x80));
 
-                // One telegram is built from group 1's stored bytes and sent to every group with
-                // only byte 4 changed. With bKeepPrevValInGroup, every group therefore gets group
-                // 1's old segments ORed with iVal.
-                byte[] loBytesArrayAux = CreateDispTel(bKeepPrevValInGroup, SimCardDispGroup.DisplayGr1);
-                for (int i = 5; i < 13; i++)
-                {
-                    if (bKeepPrevValInGroup)
-                        loBytesArrayAux[i] = (byte)(loBytesArrayAux[i] | iVal);
-                    else
-                        loBytesArrayAux[i] = iVal;
-
-                }
-
                 // Each group is suppressed and marked independently, so a failed send for one
-                // group does not stop the others.
+                // group does not stop the others. With bKeepPrevValInGroup, each group gets its
+                // own old segments ORed with iVal.
                 foreach (var dGroup in (SimCardDispGroup[])Enum.GetValues(typeof(SimCardDispGroup)))
                 {
+                    byte[] loBytesArrayAux = CreateDispTel(bKeepPrevValInGroup, dGroup);
+                    for (int i = 5; i < 13; i++)
+                    {
+                        if (bKeepPrevValInGroup)
+                            loBytesArrayAux[i] = (byte)(loBytesArrayAux[i] | iVal);
+                        else
+                            loBytesArrayAux[i] = iVal;
+
+                    }
                     loBytesArrayAux[4] = Convert.ToByte(dGroup);
                     var groupValue = (SimCardDispGroup)loBytesArrayAux[4];
                     if (IsDisplayTelegramUnchanged(groupValue, loBytesArrayAux)) continue;
