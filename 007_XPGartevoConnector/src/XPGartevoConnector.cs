@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Timers;
-using XPLMDataAccess;
-using XPLMUtils;
-using XPLMPlanes;
-using System.IO.Ports;
-using XPLMNavigation;
 
 namespace XPGartevoConnector
 {

@@ -1,5 +1,4 @@
 using System;
-using static XPCDataRefs.DatarefDefinitions;
 
 namespace XPGartevoConnector
 {
