@@ -96,6 +96,8 @@ namespace XPGartevoConnector
                         StrValue = StrValue.Remove(index, 1).Insert(index, character.ToString());
                     }
                 }
+                else if (StrValue.Length > index)
+                    StrValue = StrValue.Substring(0, index);
                 // No notice is raised before completion; after it, every character raises one,
                 // even when the text did not change.
                 if (IsCompletelyInitialized)

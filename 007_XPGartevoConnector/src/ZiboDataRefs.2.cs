@@ -96,7 +96,7 @@ namespace XPGartevoConnector
         {
             get
             {
-                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/stdby_freq_MHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
+                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/stdby_freq_kHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
             }
         }
 
@@ -104,7 +104,7 @@ namespace XPGartevoConnector
         {
             get
             {
-                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/stdby_freq_kHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
+                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/stdby_freq_MHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
             }
         }
 
@@ -148,7 +148,7 @@ namespace XPGartevoConnector
         {
             get
             {
-                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/act_freq_MHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
+                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/act_freq_kHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
             }
         }
 
@@ -156,7 +156,7 @@ namespace XPGartevoConnector
         {
             get
             {
-                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/act_freq_kHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
+                return new DataRefElement() { DataRef = "laminar/B738/comm/com3/act_freq_MHz", Units = "float", Description = "display", Frequency = DefaultFrequency };
             }
         }
 
@@ -987,7 +987,7 @@ namespace XPGartevoConnector
         {
             get
             {
-                return new DataRefElement() { DataRef = "laminar/B738/toggle_switch/gen2_up", Units = "int", Description = "sw pos", Frequency = DefaultFrequency };
+                return new DataRefElement() { DataRef = "laminar/B738/electrical/gen2_pos", Units = "int", Description = "sw pos", Frequency = DefaultFrequency };
             }
         }
 

@@ -550,7 +550,7 @@ namespace XPGartevoConnector
         #region n1set
         public static DataRefElement B738_toggle_switch_spd_ref
         {
-            get { return new DataRefElement { DataRef = "laminar/B738/toggle_switch/spd_ref", Units = "floar", Description = "ROT", Frequency = DefaultFrequency }; }
+            get { return new DataRefElement { DataRef = "laminar/B738/toggle_switch/spd_ref", Units = "float", Description = "ROT", Frequency = DefaultFrequency }; }
         }
         /// <summary>
         /// The source selector is a float. Round it to the nearest whole position before comparing

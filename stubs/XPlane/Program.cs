@@ -1,0 +1,31 @@
+// Console front of the X-Plane stand-in: XPlane.exe [port]  (default 49000, on 127.0.0.1).
+// Input lines: set <dataref> <number> | set <dataref> "text" | quit
+using System;
+using System.Globalization;
+
+namespace XPlaneStub
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int iPort = args.Length > 0 ? int.Parse(args[0]) : 49000;
+            using (XPlaneStandIn oXPlane = new XPlaneStandIn(iPort, s => Console.WriteLine(s)))
+            {
+                Console.WriteLine("X-Plane stand-in on 127.0.0.1:" + iPort);
+                string sLine;
+                while ((sLine = Console.ReadLine()) != null && sLine.Trim() != "quit")
+                {
+                    string[] asPart = sLine.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                    float fValue;
+                    if (asPart.Length == 3 && asPart[0] == "set" && asPart[2].StartsWith("\""))
+                        oXPlane.SetString(asPart[1], asPart[2].Trim('"'));
+                    else if (asPart.Length == 3 && asPart[0] == "set" && float.TryParse(asPart[2], NumberStyles.Float, CultureInfo.InvariantCulture, out fValue))
+                        oXPlane.Set(asPart[1], fValue);
+                    else if (asPart.Length > 0)
+                        Console.WriteLine("? set <dataref> <number> | set <dataref> \"text\" | quit");
+                }
+            }
+        }
+    }
+}
