@@ -26,6 +26,7 @@ namespace XPGartevoConnector
         private UdpClient moClient;
         private Thread moReceiver;
         private Timer moTimer;
+        private bool mbClosedReported;
 
         public event EventHandler<FsLogEventArgs> LogMessage;
         public event EventHandler<bool> ServerClosed;
@@ -54,6 +55,7 @@ namespace XPGartevoConnector
             {
                 if (moClient != null)
                     return;
+                mbClosedReported = false;
                 moClient = new UdpClient(AddressFamily.InterNetwork);
                 // A connected socket reports X-Plane's ICMP "port unreachable" on receive.
                 moClient.Connect(moXPlaneEP);
@@ -74,6 +76,7 @@ namespace XPGartevoConnector
             {
                 if (moClient == null)
                     return;
+                mbClosedReported = true;
                 moTimer.Dispose();
                 moTimer = null;
                 foreach (Subscription oSub in moSubscriptions.Values)
@@ -195,7 +198,7 @@ namespace XPGartevoConnector
             }
             catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
             {
-                Log("X-Plane send failed: " + e.Message, true);
+                OnSocketFailed(oClient, e);
             }
         }
 
@@ -237,13 +240,24 @@ namespace XPGartevoConnector
             }
             catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
             {
-                // A socket closed by Stop ends quietly; any other failure means X-Plane went away.
-                if (oClient == moClient)
-                {
-                    Log("X-Plane connection closed: " + e.Message, true);
-                    ServerClosed?.Invoke(this, true);
-                }
+                OnSocketFailed(oClient, e);
             }
+        }
+
+        /// <summary>
+        /// A socket closed by Stop ends quietly; any other failure means X-Plane went away, which
+        /// is reported once per Start.
+        /// </summary>
+        private void OnSocketFailed(UdpClient client, Exception e)
+        {
+            lock (moLock)
+            {
+                if (client != moClient || mbClosedReported)
+                    return;
+                mbClosedReported = true;
+            }
+            Log("X-Plane connection closed: " + e.Message, true);
+            ServerClosed?.Invoke(this, true);
         }
 
         private void Log(string msg, bool critical = false)

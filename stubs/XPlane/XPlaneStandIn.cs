@@ -35,6 +35,8 @@ namespace XPlaneStub
         {
             moPrint = print;
             moSocket = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
+            // A string dataref comes as one request per character, in a burst.
+            moSocket.Client.ReceiveBufferSize = 1 << 20;
             moReceiver = new Thread(ReceiveLoop) { IsBackground = true };
             moSender = new Thread(SendLoop) { IsBackground = true };
             moReceiver.Start();
