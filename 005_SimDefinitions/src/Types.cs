@@ -63,6 +63,24 @@ namespace SimDefinitions
         _10 = 38,
         _11 = 39,
         _12 = 40,
+        COM = 41,
+        N_O = 42,
+        COIL = 43,
+        AnnCom = 44,
+        AnnAlm = 45,
+        C = 46,
+        D = 47,
+        E = 48,
+        F = 49,
+        G = 50,
+        Dd = 51,
+        P = 52,
+        P1 = 53,
+        P2 = 54,
+        P3 = 55,
+        P4 = 56,
+        P5 = 57,
+        P6 = 58,
     }
 
     /// <summary>
@@ -122,7 +140,10 @@ namespace SimDefinitions
         Knob = 44,
         Software = 45,
         ArsiCard = 46,
-        Transistor = 47
+        Transistor = 47,
+        Relay = Rele,
+        Display7Seg = Display7S,
+        Potenciometer = Pot
     }
 
     /// <summary>
