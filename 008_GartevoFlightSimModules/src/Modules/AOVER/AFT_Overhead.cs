@@ -18,8 +18,8 @@ namespace GartevoFlightSimModules.Modules.AOVER
                 Ctl.Led(CompDen.ALIGN_L, 1, "IRS_annunALIGN_L", ZiboDataRefs.B738_annunciator_irs_align_left, d => Ctl.At(d.IRS_ALIGN_Light_Status, 0)),
                 Ctl.Display(CompDen.IRS_LEFT, 1, 6, "IRS_DisplayLeft", ZiboDataRefs.B738_irs_left1,
                     d => Ctl.Places(d.IRS_Window_L_1_Status, d.IRS_Window_L_2_Status, d.IRS_Window_L_3_Status,
-                        d.IRS_Window_L_4_Status, d.IRS_Window_L_5_Status, d.IRS_Window_L_6_Status))))
-                { Version = version };
+                        d.IRS_Window_L_4_Status, d.IRS_Window_L_5_Status, d.IRS_Window_L_6_Status)))
+                { Version = version });
         }
     }
 }

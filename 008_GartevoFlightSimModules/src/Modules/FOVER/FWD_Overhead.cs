@@ -23,8 +23,8 @@ namespace GartevoFlightSimModules.Modules.FOVER
                 Ctl.Led(CompDen.AUTO_FAIL, 1, "AIR_annunAUTO_FAIL", new DataRefElement { DataRef = "laminar/B738/annunciator/autofail", Units = "bool", Frequency = 5 }, d => d.AUTO_FAIL_Light_Status),
                 Ctl.Display(CompDen.LAND_ALT, 1, 5, "AIR_LandAltWindow", ZiboDataRefs.B738_pressurization_knobs_landing_alt,
                     d => Ctl.Places(d.Landing_Altitude_Indicator_10000_Status, d.Landing_Altitude_Indicator_1000_Status, d.Landing_Altitude_Indicator_100_Status,
-                        d.Landing_Altitude_Indicator_10_Status, d.Landing_Altitude_Indicator_1_Status))))
-                { Version = version };
+                        d.Landing_Altitude_Indicator_10_Status, d.Landing_Altitude_Indicator_1_Status)))
+                { Version = version });
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace GartevoFlightSimModules.Modules.MIP
                 Ctl.Switch(CompDen.GEAR, 1, PMDGEvents.EVT_GEAR_LEVER, "sim/flight_controls/landing_gear_down", "sim/flight_controls/landing_gear_up", 1201),
                 Ctl.Pot(CompDen.INBD_DU_BRT, 1, PMDGEvents.EVT_MAIN_INBD_DU_BRIGHTNESS, "sim/cockpit2/switches/instrument_brightness_ratio[2]", 1202),
                 Ctl.Led(CompDen.LEFT_GEAR_G, 1, "MAIN_annunGEAR_locked_L", ZiboDataRefs.B738_annunciator_left_gear_safe, d => d.LEFT_GEAR_GreenLight_Status),
-                Ctl.Display(CompDen.CHRONO, 1, 2, "MAIN_ChronoElapsedMin", new DataRefElement { DataRef = "sim/cockpit2/clock_timer/elapsed_time_minutes", Units = "minutes", Frequency = 5 }, null)))
-                { Version = version };
+                Ctl.Display(CompDen.CHRONO, 1, 2, "MAIN_ChronoElapsedMin", new DataRefElement { DataRef = "sim/cockpit2/clock_timer/elapsed_time_minutes", Units = "minutes", Frequency = 5 }, null))
+                { Version = version });
         }
 
         /// <summary>

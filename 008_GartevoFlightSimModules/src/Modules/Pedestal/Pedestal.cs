@@ -20,8 +20,8 @@ namespace GartevoFlightSimModules.Modules.Pedestal
             CapCommType = ModulesCfg.CapCommType;
             FoCommType = ModulesCfg.FoCommType;
             AddIDC(new SimMod_IDC(SimModType.Pedestal, ModLoc.NA,
-                Ctl.Led(CompDen.ENG1_OVHT, 1, "FIRE_annunENG_OVERHEAT_1", ZiboDataRefs.B738_annunciator_engine1_ovht, d => d.ENG1_OVERHEAT_Light_Status)))
-                { Version = version };
+                Ctl.Led(CompDen.ENG1_OVHT, 1, "FIRE_annunENG_OVERHEAT_1", ZiboDataRefs.B738_annunciator_engine1_ovht, d => d.ENG1_OVERHEAT_Light_Status))
+                { Version = version });
             AddIDC(new NAV_IDC(ModLoc.CENTER, ModulesCfg.NavDigits) { Version = version });
             RudderTrimIDC rudder = AddIDC(new RudderTrimIDC(ModLoc.BOTTOM) { Version = ModulesCfg.RudderTrimVer });
             rudder.SetDir(ModulesCfg.RudderTrimDir);
