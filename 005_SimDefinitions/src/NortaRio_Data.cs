@@ -9,7 +9,8 @@ namespace SimDefinitions
     /// </summary>
     public enum DaughterPos : byte
     {
-        Out64_1, Out64_2, Servos14, Displays32_1, ADO11, ADC11, Displays32_2
+        Out64_1, Out64_2, Servos14, Displays32_1, ADO11, ADC11, Displays32_2,
+        Pos1 = Out64_1, Pos2 = Out64_2, Pos3 = Servos14, Pos4 = Displays32_1, Pos6 = ADC11, Pos7 = Displays32_2
     }
 
     public enum LedType : byte
@@ -24,7 +25,15 @@ namespace SimDefinitions
         SC36x1G, SC36x2G, SC36x3G,
         SC36x1Y, SC36x6Y,
         SC36x1A, SC36x2A, SC36x3A, SC36x5A, SC36x6A, SC36x7A,
-        SC39x1Y, SC39x1A, SC39x1W, SC39x3W, SC39x4W
+        SC39x1Y, SC39x1A, SC39x1W, SC39x3W, SC39x4W,
+        SC39_IC_1_DIGIT, SC39_BCI_1_DIGIT, SC39_COMM, SC36_COMM,
+        SC39_COMM_2_DIGIT, SC39_COMM_2_DIGIT_SC, SC36_COMM_5_DIGIT,
+        SC39_COMM_3_DIGIT, SC36_COMM_6_DIGIT_YELLOW,
+        SC39_CUF, SC36_CUF, SC36_NC, SC36_NG,
+        SC39_COMM_2_DIGIT_LOWA, SC39_COM_2_DIGIT_LOW_7SC, SC39_COMM_LL,
+        SC36_COMM_6_DIGIT_LOWA, SC39_COMM_7_DIGITS,
+        SC39_CUF_SCORPION, SC39_CUF_CSCAM_048, SC39_CUF_CSCAM_049,
+        SC39_CUF_SCORPION_3_DIGIT, SC39_CUF_SCORPION_4_DIGIT
     }
 
     public enum EncoderType : byte
@@ -52,7 +61,8 @@ namespace SimDefinitions
 
     public enum OutType : byte
     {
-        DigOut, Display
+        DigOut, Display,
+        OutputsDigital = DigOut, NORMAL = DigOut
     }
 
     public enum ElemType : byte
@@ -63,7 +73,9 @@ namespace SimDefinitions
 
     public enum InputsSource : byte
     {
-        MotherBoard, Inp64_1, Inp64_2, ADC11
+        MotherBoard, Inp64_1, Inp64_2, ADC11,
+        InputMother = MotherBoard, InputInp64_1 = Inp64_1, InputInp64_2 = Inp64_2, InputAdc11 = ADC11,
+        TCP = 0xFE
     }
 
     public enum OutTelType : byte

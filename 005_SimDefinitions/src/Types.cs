@@ -10,7 +10,7 @@ namespace SimDefinitions
         /// Zero is the default of the enum, so an unset or newly allocated pin role reads as NoData
         /// rather than as a real role.
         /// </summary>
-        NoData = 0,
+        NoData = 0, NONE = NoData,
         /// <summary>
         /// GND, _5V and _12V begin with an underscore or letters because a C# identifier cannot
         /// start with a digit.
@@ -63,6 +63,24 @@ namespace SimDefinitions
         _10 = 38,
         _11 = 39,
         _12 = 40,
+        COM = 41,
+        N_O = 42,
+        COIL = 43,
+        AnnCom = 44,
+        AnnAlm = 45,
+        C = 46,
+        D = 47,
+        E = 48,
+        F = 49,
+        G = 50,
+        Dd = 51,
+        P = 52,
+        P1 = 53,
+        P2 = 54,
+        P3 = 55,
+        P4 = 56,
+        P5 = 57,
+        P6 = 58,
     }
 
     /// <summary>
@@ -122,7 +140,10 @@ namespace SimDefinitions
         Knob = 44,
         Software = 45,
         ArsiCard = 46,
-        Transistor = 47
+        Transistor = 47,
+        Relay = Rele,
+        Display7Seg = Display7S,
+        Potenciometer = Pot
     }
 
     /// <summary>
