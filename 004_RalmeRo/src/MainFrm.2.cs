@@ -1,10 +1,8 @@
 using AlbatrossService;
 using SimDefinitions;
 using GartevoFlightSimModules;
-using GartevoFlightSimModules.LogData;
 using GartevoFlightSimModules.Modules;
 using GartevoFlightSimModules.Modules.Pedestal;
-using GartevoFlightSimModules.Properties;
 using RalmeRo.Views;
 using System;
 using System.Net.Http;
