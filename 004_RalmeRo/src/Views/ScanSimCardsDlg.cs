@@ -12,7 +12,7 @@ namespace RalmeRo.Views
     /// <summary>
     /// Looks for SimCard mother boards on the host UDP ports from the first scan port upward. Each
     /// port gets a mother board listening on it; a board that sends within the receive window is
-    /// found, and gets as owner the module configured with its IP.
+    /// found, and gets as owner the module configured with its IP (ModulesCfg).
     /// </summary>
     public class ScanSimCardsDlg : Form
     {
@@ -49,32 +49,47 @@ namespace RalmeRo.Views
                 CancellationToken token = linked.Token;
                 labStatus.Text = string.Format("Scanning UDP ports {0} to {1}...", firstPort, firstPort + ScanPortCount - 1);
                 Show(owner);
-                int found = 0;
-                Task[] scans = Enumerable.Range(firstPort, ScanPortCount).Select(async port =>
+                Task<SimCardMother>[] scans = Enumerable.Range(firstPort, ScanPortCount).Select(async port =>
                 {
                     SimCardMother board = SimCardsMger.CreateMotherBoard(port, string.Empty);
-                    bool answered = await Task.Run(() => board.AsyncReceiveInputs(false, token), token);
-                    if (answered && board.IsIdentified)
+                    board.MotherConnected -= OnMotherConnected;
+                    board.MotherConnected += OnMotherConnected;
+                    // Each wait blocks its own thread, so the boards' receive callbacks still find
+                    // pool threads to run on.
+                    await Task.Factory.StartNew(() => board.AsyncReceiveInputs(false, token), token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+                    if (board.IsIdentified)
                     {
-                        found++;
-                        string moduleOwner = FindOwner(board.GetIP());
-                        // A second create on the same port keeps the board, sets its owner and
-                        // announces it again, so the module manager builds the module it names.
-                        SimCardsMger.CreateMotherBoard(port, moduleOwner);
-                        labStatus.Text = string.Format("Found SimCard SC-MB{0} ({1}) on port {2}.", board.Den, moduleOwner, port);
+                        labStatus.Text = string.Format("Found SimCard SC-MB{0} ({1}) on port {2}.", board.Den, board.Owner, port);
                     }
                     pbScan.Value++;
+                    return board;
                 }).ToArray();
+                SimCardMother[] boards;
                 try
                 {
-                    await Task.WhenAll(scans);
+                    boards = await Task.WhenAll(scans);
                 }
                 finally
                 {
                     Hide();
                 }
                 token.ThrowIfCancellationRequested();
-                return found > 0;
+                return boards.Any(board => board.IsIdentified);
+            }
+        }
+
+        /// <summary>
+        /// A board announced without owner takes the module configured with its IP: the create on
+        /// its port sets the owner and announces the board again, before its daughters and inputs
+        /// are handled, so the module manager builds the module it names.
+        /// </summary>
+        private static void OnMotherConnected(object sender, MotherEventArgs e)
+        {
+            SimCardMother board = sender as SimCardMother;
+            string moduleOwner = FindOwner(e.IP);
+            if (board != null && string.IsNullOrEmpty(board.Owner) && moduleOwner.Length > 0)
+            {
+                SimCardsMger.CreateMotherBoard(board.HostPort, moduleOwner);
             }
         }
 
