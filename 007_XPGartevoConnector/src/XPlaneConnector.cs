@@ -27,6 +27,7 @@ namespace XPGartevoConnector
         private Thread moReceiver;
         private Timer moTimer;
         private bool mbClosedReported;
+        private volatile bool mbAnswered;
 
         public event EventHandler<FsLogEventArgs> LogMessage;
         public event EventHandler<bool> ServerClosed;
@@ -56,6 +57,7 @@ namespace XPGartevoConnector
                 if (moClient != null)
                     return;
                 mbClosedReported = false;
+                mbAnswered = false;
                 moClient = new UdpClient(AddressFamily.InterNetwork);
                 // A connected socket reports X-Plane's ICMP "port unreachable" on receive.
                 moClient.Connect(moXPlaneEP);
@@ -222,10 +224,20 @@ namespace XPGartevoConnector
             {
                 while (true)
                 {
-                    byte[] abData = oClient.Receive(ref oRemote);
+                    byte[] abData;
+                    try
+                    {
+                        abData = oClient.Receive(ref oRemote);
+                    }
+                    catch (SocketException) when (!mbAnswered)
+                    {
+                        // X-Plane has not answered yet: nothing was lost, so keep waiting for it.
+                        continue;
+                    }
                     // RREF answer: "RREF" and one byte, then (int id, float value) pairs.
                     if (abData.Length < 5 || Encoding.ASCII.GetString(abData, 0, 4) != "RREF")
                         continue;
+                    mbAnswered = true;
                     for (int i = 5; i + 8 <= abData.Length; i += 8)
                     {
                         int iId = BitConverter.ToInt32(abData, i);
@@ -245,14 +257,14 @@ namespace XPGartevoConnector
         }
 
         /// <summary>
-        /// A socket closed by Stop ends quietly; any other failure means X-Plane went away, which
-        /// is reported once per Start.
+        /// A socket closed by Stop ends quietly, and so does a refusal before X-Plane first
+        /// answered; any other failure means X-Plane went away, which is reported once per Start.
         /// </summary>
         private void OnSocketFailed(UdpClient client, Exception e)
         {
             lock (moLock)
             {
-                if (client != moClient || mbClosedReported)
+                if (client != moClient || mbClosedReported || (!mbAnswered && e is SocketException))
                     return;
                 mbClosedReported = true;
             }

@@ -102,5 +102,25 @@ namespace RalmeRo.Tests.XPlane
             moXPlane.Dispose();
             Assert.True(WaitFor(() => bClosed, 10000));
         }
+
+        [Fact]
+        public void NoServerClosedBeforeXPlaneFirstAnswers()
+        {
+            // The program restarts the link on every ServerClosed: a refusal before X-Plane runs
+            // must leave the connector waiting, and it must still get X-Plane once it starts.
+            bool bClosed = false;
+            float fValue = 0;
+            moXPlane.Dispose();
+            moConnector.ServerClosed += (s, e) => bClosed = true;
+            moConnector.Subscribe(DataRefs.TimeTotalRunningTimeSec, 20, (e, v) => fValue = v);
+            moConnector.Start();
+            Thread.Sleep(1000);
+            Assert.False(bClosed);
+            using (XPlaneStandIn oXPlane = new XPlaneStandIn(Port, s => { }))
+            {
+                oXPlane.Set("sim/time/total_running_time_sec", 3f);
+                Assert.True(WaitFor(() => fValue == 3f, 10000));
+            }
+        }
     }
 }
