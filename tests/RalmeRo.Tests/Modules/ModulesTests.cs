@@ -127,7 +127,7 @@ namespace RalmeRo.Tests.Modules
                 };
                 m.ExternalAnalogInput += mod =>
                 {
-                    foreach (var t in ((MIP)mod).ReadIFlyAnalogInputs())
+                    foreach (var t in (mod as MIP)?.ReadIFlyAnalogInputs() ?? Enumerable.Empty<Tuple<SimMod_IDC, string, IFlyPanelCommand>>())
                         commands.Enqueue(t.Item3);
                 };
                 return m;
