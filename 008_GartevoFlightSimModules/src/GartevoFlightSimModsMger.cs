@@ -24,8 +24,6 @@ namespace GartevoFlightSimModules
         private SimCardsMger moSimCardsMger;
         private bool disposedValue;
 
-        public GartevoApp App { get; }
-        public Aircraft SimModel { get; }
         public bool IsConnected { get; set; }
         /// <summary>
         /// False (iFly) leaves inputs to the External* events only.
@@ -58,8 +56,6 @@ namespace GartevoFlightSimModules
 
         public GartevoFlightSimModsMger(GartevoApp app, Aircraft aircraft)
         {
-            App = app;
-            SimModel = aircraft;
             moSimCardsMger = new SimCardsMger();
 
             SimCardsMger.MotherConnected += OnMotherConnected;
