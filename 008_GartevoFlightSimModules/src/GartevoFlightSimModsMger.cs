@@ -181,10 +181,13 @@ namespace GartevoFlightSimModules
             EventRaiser.Raise(LogMessage, this, new FsLogEventArgs(message, critical), null);
         }
 
-        internal void RaisePmdgEvt(PMDGEvents evt, uint value)
+        /// <summary>
+        /// Raises PmdgEvt for a module's input (an event None is not sent).
+        /// </summary>
+        public void RaisePmdgEvt(PmdgEvtArgs e)
         {
-            if (evt != PMDGEvents.None)
-                EventRaiser.Raise(PmdgEvt, this, new PmdgEvtArgs(evt, value), Log);
+            if (e.miEvt != PMDGEvents.None)
+                EventRaiser.Raise(PmdgEvt, this, e, Log);
         }
 
         /// <summary>
@@ -196,7 +199,7 @@ namespace GartevoFlightSimModules
             if (!SimulatorInputRoutingEnabled)
                 return;
             if (XPConnector == null)
-                RaisePmdgEvt(evt, value);
+                RaisePmdgEvt(new PmdgEvtArgs(evt, value));
             else if (!string.IsNullOrEmpty(xpCommand))
                 XPConnector.SendCommand(xpCommand);
         }

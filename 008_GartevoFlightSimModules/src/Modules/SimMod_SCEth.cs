@@ -132,7 +132,7 @@ namespace GartevoFlightSimModules.Modules
                 if (Mger.SimulatorInputRoutingEnabled && Mger.XPConnector != null)
                     Mger.XPConnector.SetDataRefValue(row.Item2.XpDref, Math.Min(value / 1023f, 1f));
                 else if (Mger.SimulatorInputRoutingEnabled)
-                    Mger.RaisePmdgEvt(row.Item2.Evt, (uint)value);
+                    Mger.RaisePmdgEvt(new PmdgEvtArgs(row.Item2.Evt, (uint)value));
             }
             if (changed)
                 Mger.RaiseExternalAnalogInput(this);
@@ -159,7 +159,7 @@ namespace GartevoFlightSimModules.Modules
                 if (!row.Item1.Enabled)
                     continue;
                 row.Item2.LastSent = value;
-                Mger.RaisePmdgEvt(row.Item2.Evt, (uint)value);
+                Mger.RaisePmdgEvt(new PmdgEvtArgs(row.Item2.Evt, (uint)value));
             }
         }
 
