@@ -1,11 +1,8 @@
 using AlbatrossService;
 using SimDefinitions;
-using GartevoComm;
 using GartevoFlightSimModules;
-using GartevoFlightSimModules.LogData;
 using GartevoFlightSimModules.Modules;
 using GartevoFlightSimModules.Modules.Pedestal;
-using GartevoFlightSimModules.Properties;
 using RalmeRo.Views;
 using System;
 using System.Net.Http;

@@ -9,23 +9,17 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using SisCon = MireFen64;
+using SisCon = MireFen;
 using SimDefinitions;
 using SimDefinitions.IFly;
 using SimDefinitions.PMDG;
-using SimDefinitions.PMDG.QualityAssurance;
-using SimDefinitions.PMDG.NGXu;
-using SisLib = GartevoFlightSimModules.Lib;
 using System.Runtime.ExceptionServices;
 using GartevoFlightSimModules;
-using GartevoFlightSimModules.Lib;
-using GartevoFlightSimModules.Lib.EventArgs;
 using GartevoFlightSimModules.Modules;
 using GartevoFlightSimModules.Modules.MIP;
 using GartevoFlightSimModules.Modules.FOVER;
 using SimCards;
 using RalmeRo.IFly;
-using RalmeRo.PMDG;
 using WideGartevoConnector = XPGartevoConnector.XPlaneConnector;
 
 namespace RalmeRo
