@@ -41,17 +41,9 @@ public sealed class ReleaseUpdate
         return true;
     }
 
-    /// <summary>
-    /// True when this release is strictly newer. Missing version parts count as 0, so 1.4 equals
-    /// 1.4.0.0.
-    /// </summary>
+    /// <summary>True when this release is strictly newer than the running assembly version.</summary>
     public bool IsNewerThan(string currentAssemblyVersion)
     {
-        return Normalize(Version) > Normalize(Version.Parse(currentAssemblyVersion));
-    }
-
-    private static Version Normalize(Version v)
-    {
-        return new Version(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
+        return Version > Version.Parse(currentAssemblyVersion);
     }
 }

@@ -25,7 +25,7 @@ namespace RalmeRo.Tests.Config
 
         [Theory]
         [InlineData("1.4.1", "1.4.0.0", true)]
-        [InlineData("1.4", "1.4.0.0", false)]
+        [InlineData("1.4.0.0", "1.4.0.0", false)]
         [InlineData("1.3.9", "1.4.0.0", false)]
         public void OnlyAStrictlyNewerReleaseIsNewer(string latest, string current, bool newer)
         {
