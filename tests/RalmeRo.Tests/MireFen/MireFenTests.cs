@@ -6,7 +6,10 @@ using GartevoFlightSimModules;
 using Microsoft.FlightSimulator.SimConnect;
 using MireFen;
 using MsfsSim;
+using SimCardBoard;
+using SimCards;
 using SimDefinitions;
+using SimDefinitions.PMDG;
 using Xunit;
 
 namespace RalmeRo.Tests.MireFen
@@ -37,6 +40,7 @@ namespace RalmeRo.Tests.MireFen
         private readonly MsfsSimServer moSim;
         private readonly SimConnectForm moForm = new SimConnectForm();
         private readonly GartevoFlightSimModsMger moMods = new GartevoFlightSimModsMger(GartevoApp.GARTEVO_737_SimMods, Aircraft.B737_NG);
+        private StandInBoard moBoard;
         private SimConnectMger moSCMger;
         private PMDG_Mger moPmdgMger;
         private string msTitle;
@@ -82,6 +86,16 @@ namespace RalmeRo.Tests.MireFen
             Assert.True(Pump(() => moPmdgMger.IsPmdgReady));
         }
 
+        // An MCP board (CMD A push on input 1, its LED on output 1) scanned by the module manager.
+        private void AttachMcpBoard()
+        {
+            int iAdded = 0;
+            moMods.AddEthMod += (s, e) => iAdded++;
+            moBoard = new StandInBoard("127.0.0.25", 33200, "0A05", "MCP", "do1,disp1") { Output = null };
+            Assert.True(SimCardsMger.CreateMotherBoard(33200, "MCP").AsyncReceiveInputs(false));
+            Assert.True(Pump(() => iAdded > 0));
+        }
+
         [Fact]
         public void ConnectWithoutSimulator_ThrowsComException()
         {
@@ -121,11 +135,30 @@ namespace RalmeRo.Tests.MireFen
         }
 
         [Fact]
-        public void PmdgEvt_SendsMappedEventToSimulator()
+        public void PmdgFieldChange_LightsMappedLed()
         {
+            AttachMcpBoard();
             ConnectReady();
-            moMods.RaisePmdgEvt(new SimDefinitions.PMDG.PmdgEvtArgs(SimDefinitions.PMDG.PMDGEvents.EVT_MCP_CMD_A_SWITCH, 1));
-            Assert.True(moSim.WaitFor($"event #{(uint)SimDefinitions.PMDG.PMDGEvents.EVT_MCP_CMD_A_SWITCH} value 1"));
+            moSim.SetField("MCP_annunCMD_A", "1");
+            Assert.True(Pump(() => moBoard.WaitFor("mother outputs on: 1", 0)));
+        }
+
+        [Fact]
+        public void BoardJoiningAfterData_GetsCurrentSnapshot()
+        {
+            moSim.SetField("MCP_annunCMD_A", "1");
+            ConnectReady();
+            AttachMcpBoard();
+            Assert.True(moBoard.WaitFor("mother outputs on: 1"));
+        }
+
+        [Fact]
+        public void BoardInput_SendsMappedPmdgEvent()
+        {
+            AttachMcpBoard();
+            ConnectReady();
+            moBoard.SetInput("mb", 1, true);
+            Assert.True(moSim.WaitFor($"event #{(uint)PMDGEvents.EVT_MCP_CMD_A_SWITCH} value"));
         }
 
         [Fact]
@@ -147,7 +180,7 @@ namespace RalmeRo.Tests.MireFen
             moSCMger.CloseConnectionWithServer();
             moPmdgMger.CloseConnectionWithServer();
             Assert.False(moPmdgMger.IsPmdgReady);
-            moMods.RaisePmdgEvt(new SimDefinitions.PMDG.PmdgEvtArgs(SimDefinitions.PMDG.PMDGEvents.EVT_MCP_CMD_A_SWITCH, 1));
+            moMods.RaisePmdgEvt(new PmdgEvtArgs(PMDGEvents.EVT_MCP_CMD_A_SWITCH, 1));
             moForm.Connection.Dispose();
             Assert.True(moSim.WaitFor("RalmeRo: close"));
             Assert.False(moSim.WaitFor("event #", 200));
@@ -161,6 +194,8 @@ namespace RalmeRo.Tests.MireFen
             moForm.Dispose();
             moSim.Dispose();
             moMods.Dispose();
+            SimCardsMger.Close();
+            moBoard?.Dispose();
         }
     }
 }
