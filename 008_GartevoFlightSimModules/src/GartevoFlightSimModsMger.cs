@@ -24,8 +24,6 @@ namespace GartevoFlightSimModules
         private SimCardsMger moSimCardsMger;
         private bool disposedValue;
 
-        public GartevoApp App { get; }
-        public Aircraft SimModel { get; }
         public bool IsConnected { get; set; }
         /// <summary>
         /// False (iFly) leaves inputs to the External* events only.
@@ -58,8 +56,6 @@ namespace GartevoFlightSimModules
 
         public GartevoFlightSimModsMger(GartevoApp app, Aircraft aircraft)
         {
-            App = app;
-            SimModel = aircraft;
             moSimCardsMger = new SimCardsMger();
 
             SimCardsMger.MotherConnected += OnMotherConnected;
@@ -185,10 +181,13 @@ namespace GartevoFlightSimModules
             EventRaiser.Raise(LogMessage, this, new FsLogEventArgs(message, critical), null);
         }
 
-        internal void RaisePmdgEvt(PMDGEvents evt, uint value)
+        /// <summary>
+        /// Raises PmdgEvt for a module's input (an event None is not sent).
+        /// </summary>
+        public void RaisePmdgEvt(PmdgEvtArgs e)
         {
-            if (evt != PMDGEvents.None)
-                EventRaiser.Raise(PmdgEvt, this, new PmdgEvtArgs(evt, value), Log);
+            if (e.miEvt != PMDGEvents.None)
+                EventRaiser.Raise(PmdgEvt, this, e, Log);
         }
 
         /// <summary>
@@ -200,7 +199,7 @@ namespace GartevoFlightSimModules
             if (!SimulatorInputRoutingEnabled)
                 return;
             if (XPConnector == null)
-                RaisePmdgEvt(evt, value);
+                RaisePmdgEvt(new PmdgEvtArgs(evt, value));
             else if (!string.IsNullOrEmpty(xpCommand))
                 XPConnector.SendCommand(xpCommand);
         }
