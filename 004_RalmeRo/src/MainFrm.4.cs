@@ -731,7 +731,7 @@ namespace RalmeRo
                     // cleared; a null board clears all four boxes.
                     tbHostPort.Text = oSC.HostPort.ToString();
                     tbIP.Text = oSC.GetIP();
-                    tbSC.Text = "SCMB-" + oSC.Den;
+                    tbSC.Text = "SC-MB" + oSC.Den;
                     tbDaughterSC.Text = string.Empty;
                 }
                 else

@@ -49,32 +49,34 @@ namespace RalmeRo.Views
                 CancellationToken token = linked.Token;
                 labStatus.Text = string.Format("Scanning UDP ports {0} to {1}...", firstPort, firstPort + ScanPortCount - 1);
                 Show(owner);
-                Task<SimCardMother>[] scans = Enumerable.Range(firstPort, ScanPortCount).Select(async port =>
+                Task<bool>[] scans = Enumerable.Range(firstPort, ScanPortCount).Select(async port =>
                 {
                     SimCardMother board = SimCardsMger.CreateMotherBoard(port, string.Empty);
                     board.MotherConnected -= OnMotherConnected;
                     board.MotherConnected += OnMotherConnected;
                     // Each wait blocks its own thread, so the boards' receive callbacks still find
-                    // pool threads to run on.
-                    await Task.Factory.StartNew(() => board.AsyncReceiveInputs(false, token), token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
-                    if (board.IsIdentified)
+                    // pool threads. IsIdentified is asked there too: it waits for a telegram being
+                    // handled, which may itself wait for this (UI) thread.
+                    bool identified = await Task.Factory.StartNew(() => board.AsyncReceiveInputs(false, token) && board.IsIdentified,
+                        token, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+                    if (identified)
                     {
                         labStatus.Text = string.Format("Found SimCard SC-MB{0} ({1}) on port {2}.", board.Den, board.Owner, port);
                     }
                     pbScan.Value++;
-                    return board;
+                    return identified;
                 }).ToArray();
-                SimCardMother[] boards;
+                bool[] found;
                 try
                 {
-                    boards = await Task.WhenAll(scans);
+                    found = await Task.WhenAll(scans);
                 }
                 finally
                 {
                     Hide();
                 }
                 token.ThrowIfCancellationRequested();
-                return boards.Any(board => board.IsIdentified);
+                return found.Contains(true);
             }
         }
 

@@ -26,7 +26,7 @@ namespace RalmeRo.Views
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(420, 300);
 
-            labMessage = new Label { Name = "labMessage", Location = new Point(12, 10), Size = new Size(396, 34), ForeColor = Color.DarkRed, Text = message ?? "Select the simulator RalmeRo connects the cockpit modules to." };
+            labMessage = new Label { Name = "labMessage", Location = new Point(12, 10), Size = new Size(396, 34), ForeColor = message == null ? SystemColors.ControlText : Color.DarkRed, Text = message ?? "Select the simulator RalmeRo connects the cockpit modules to." };
             rbZibo = new RadioButton { Name = "rbZibo", Text = "Zibo 738 · X-Plane 12", Location = new Point(12, 22), Size = new Size(360, 22) };
             rbPmdg = new RadioButton { Name = "rbPmdg", Text = "PMDG 737 · MSFS 2020 / 2024", Location = new Point(12, 46), Size = new Size(360, 22) };
             rbIFly = new RadioButton { Name = "rbIFly", Text = "iFly 737 MAX · MSFS 2020 / 2024", Location = new Point(12, 70), Size = new Size(360, 22) };
@@ -105,17 +105,19 @@ namespace RalmeRo.Views
 
         private void butOK_Click(object sender, EventArgs e)
         {
+            labMessage.ForeColor = Color.DarkRed;
             if (SelectedMode == SimulatorMode.None)
             {
                 labMessage.Text = "Please select a simulator.";
-                return;
             }
-            if (SelectedMode == SimulatorMode.Zibo && !SimulatorSettings.IsValidXPlaneAddress(XPlaneAddress))
+            else if (SelectedMode == SimulatorMode.Zibo && !SimulatorSettings.IsValidXPlaneAddress(XPlaneAddress))
             {
                 labMessage.Text = "The X-Plane address must be an IPv4 address, e.g. 127.0.0.1.";
-                return;
             }
-            DialogResult = DialogResult.OK;
+            else
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
     }
 }
