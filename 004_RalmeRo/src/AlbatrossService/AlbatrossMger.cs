@@ -15,17 +15,14 @@ namespace AlbatrossService
     /// </summary>
     public class AlbatrossMger : IDisposable
     {
-        private readonly Form moOwner;
-        private readonly GartevoFlightSimModsMger moModsMger;
         private readonly Dictionary<string, Form> moWindows = new Dictionary<string, Form>();
 
         /// <summary>True asks the main window to restart RalmeRo.</summary>
         public event EventHandler<bool> RestartEvt;
 
+        /// <summary>The windows read the boards themselves (SimCardsMger); owner and mger are not kept.</summary>
         public AlbatrossMger(Form owner, GartevoFlightSimModsMger mger)
         {
-            moOwner = owner;
-            moModsMger = mger;
         }
 
         /// <summary>
