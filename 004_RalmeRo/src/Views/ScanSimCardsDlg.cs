@@ -33,7 +33,7 @@ namespace RalmeRo.Views
             ClientSize = new Size(380, 110);
             labStatus = new Label { Location = new Point(12, 12), Size = new Size(356, 34) };
             pbScan = new ProgressBar { Location = new Point(12, 48), Size = new Size(356, 18), Maximum = ScanPortCount };
-            Button butCancel = new Button { Text = "Cancel", Location = new Point(284, 74), Size = new Size(84, 28) };
+            Button butCancel = new Button { Name = "butCancel", Text = "Cancel", Location = new Point(284, 74), Size = new Size(84, 28) };
             butCancel.Click += (s, e) => moCancel.Cancel();
             Controls.AddRange(new Control[] { labStatus, pbScan, butCancel });
         }

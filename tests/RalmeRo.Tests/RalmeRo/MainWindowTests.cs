@@ -65,6 +65,20 @@ namespace RalmeRo.Tests.RalmeRo
         }
 
         [Fact]
+        public void CancellingTheScanLeavesScanningOn()
+        {
+            using (Window w = new Window())
+            {
+                H.Assert(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "ScanSimCardsDlg" && f.Visible));
+                Form scan = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "ScanSimCardsDlg");
+                H.Find<Button>(scan, "butCancel").PerformClick();
+                H.Assert(() => w.Get<ToolStripButton>("tsbScanPorts").Enabled);
+                Assert.Contains("SimCard scan cancelled.", File.ReadAllText(H.RuntimeLog));
+                Assert.False(w.Get<Panel>("panelSC_Sim").Enabled);
+            }
+        }
+
+        [Fact]
         public void SelectingABoardFillsItsBoxes()
         {
             using (Window w = new Window())
