@@ -17,7 +17,7 @@ namespace RalmeRo.Tests.RalmeRo
     internal static class Harness
     {
         public const string Modules =
-            "SCAN_FIRST_PORT = \"34000\"\nSIMMOD737_MCP = \"NG;MCP;ALPHA;1.0;127.0.0.30\"\nSIMMOD737_MIP = \"NG;MIP;BRAVO;1.1;127.0.0.31\"\n";
+            "SCAN_FIRST_PORT = \"34200\"\nSIMMOD737_MCP = \"NG;MCP;ALPHA;1.0;127.0.0.36\"\nSIMMOD737_MIP = \"NG;MIP;BRAVO;1.1;127.0.0.37\"\n";
 
         public static string UserDir => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Gartevo", "RalmeRo");
         public static string UserConfig => Path.Combine(UserDir, "config.ini");

@@ -14,7 +14,7 @@ namespace RalmeRo.Tests.RalmeRo
 {
     /// <summary>
     /// The main window against two stand-in boards (MCP 0130 with an output and a display daughter
-    /// on host port 34000, MIP 0131 with an input daughter on 34001) or the X-Plane stand-in.
+    /// on host port 34200, MIP 0131 with an input daughter on 34201) or the X-Plane stand-in.
     /// </summary>
     public class MainWindowTests
     {
@@ -22,8 +22,8 @@ namespace RalmeRo.Tests.RalmeRo
 
         private sealed class Window : IDisposable
         {
-            public readonly StandInBoard Mcp = new StandInBoard("127.0.0.30", 34000, "0130", "MCP", "do1,disp1");
-            public readonly StandInBoard Mip = new StandInBoard("127.0.0.31", 34001, "0131", "MIP", "di1");
+            public readonly StandInBoard Mcp = new StandInBoard("127.0.0.36", 34200, "0130", "MCP", "do1,disp1");
+            public readonly StandInBoard Mip = new StandInBoard("127.0.0.37", 34201, "0131", "MIP", "di1");
             public readonly MainFrm Frm;
 
             public Window(SimulatorMode mode = SimulatorMode.Pmdg, string config = Config)
@@ -89,7 +89,7 @@ namespace RalmeRo.Tests.RalmeRo
                 H.Assert(() => tbSC.Text.Length > 0);
                 Assert.StartsWith("SC-MB", tbSC.Text);
                 w.Get<TreeView>("treeView1").SelectedNode = w.Node("0131-IN1");
-                Assert.Equal(new[] { "SC-MB0131", "0131-IN1", "127.0.0.31", "34001", "1024" },
+                Assert.Equal(new[] { "SC-MB0131", "0131-IN1", "127.0.0.37", "34201", "1024" },
                     new[] { "tbSC", "tbDaughterSC", "tbIP", "tbHostPort", "tbLocalPort" }.Select(b => w.Get<TextBox>(b).Text));
                 Assert.True(w.Get<Button>("butSC_Config").Enabled);
             }
@@ -104,7 +104,7 @@ namespace RalmeRo.Tests.RalmeRo
                 w.Get<TreeView>("treeView1").SelectedNode = w.Node("0131");
                 H.Get<ToolStripButton>(w.Frm, "tsbShowSCWindow").PerformClick();
                 Form board = Application.OpenForms.Cast<Form>().Single(f => f.Name == "SimCardPinsFrm");
-                Assert.Equal("MIP - SimCard SC-MB0131 - 127.0.0.31", board.Text);
+                Assert.Equal("MIP - SimCard SC-MB0131 - 127.0.0.37", board.Text);
                 ListViewItem input5 = H.Find<ListView>(board, "lvPins").Items.Cast<ListViewItem>().First(i => i.SubItems[2].Text == "5");
                 w.Mip.SetInput("mb", 5, true);
                 H.Assert(() => input5.SubItems[4].Text == "ON");
@@ -132,8 +132,8 @@ namespace RalmeRo.Tests.RalmeRo
                 }
                 Assert.Equal("Do you want to restart the application for the changes to take effect?", question);
                 string config = File.ReadAllText(H.UserConfig);
-                Assert.Contains("SIMMOD737_MCP = \"NG;MCP;ALPHA;1.0;127.0.0.30\"", config);
-                Assert.Contains("SIMMOD737_MIP = \"NG;MIP;BRAVO;1.1;127.0.0.31\"", config);
+                Assert.Contains("SIMMOD737_MCP = \"NG;MCP;ALPHA;1.0;127.0.0.36\"", config);
+                Assert.Contains("SIMMOD737_MIP = \"NG;MIP;BRAVO;1.1;127.0.0.37\"", config);
                 H.Assert(() => w.Frm.IsDisposed, 20000);
                 Assert.True(Program.RestartRequested);
                 Program.RestartRequested = false;
@@ -225,7 +225,7 @@ namespace RalmeRo.Tests.RalmeRo
                 w.Scanned();
                 H.Close(w.Frm);
                 Assert.Empty(SimCardsMger.MotherBoardsList ?? new System.Collections.Generic.List<SimCardMother>());
-                new UdpClient(34000).Dispose();
+                new UdpClient(34200).Dispose();
             }
         }
     }

@@ -9,7 +9,7 @@ namespace RalmeRo.Tests.RalmeRo
     /// <summary>Program's start: config seeding, the simulator choice, the Zibo profile, the run.</summary>
     public class StartupTests
     {
-        private const string Zibo = "SIM_MODEL = \"Boeing 737-NG\"\nXP_SERVER_IP = \"127.0.0.1\"\nXP_PORT = \"31010\"\nSCAN_FIRST_PORT = \"34020\"\n";
+        private const string Zibo = "SIM_MODEL = \"Boeing 737-NG\"\nXP_SERVER_IP = \"127.0.0.1\"\nXP_PORT = \"31010\"\nSCAN_FIRST_PORT = \"34220\"\n";
 
         [Fact]
         public void FirstStartSeedsConfigAndAsksForTheSimulatorOnce()
