@@ -224,7 +224,7 @@ namespace RalmeRo
                     // before it is sent, so a repeated report of an unchanged switch does not
                     // resend it.
                     if (command.Maintained && this.iflySelectors.TryGetValue(selectorPath, out previous)
-                        && SameIFlyCommand(previous, command))
+                        && SameIFlyCommand(previous, remembered))
                         return;
                     // Positions are remembered even while disconnected or not accepting inputs, so
                     // the next connect can replay them.
