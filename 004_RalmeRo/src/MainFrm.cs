@@ -274,7 +274,8 @@ namespace RalmeRo
 
             tstbGartevo.Text = "©" + DateTime.Now.Year.ToString() + " Gartevo";
 
-            labAcfDes.Text = "Press the “Connect” button to establish the connection to the MS Flight Simulator";
+            if (!IsZibo)
+                labAcfDes.Text = "Press the “Connect” button to establish the connection to the MS Flight Simulator";
 
             AddLog("Starting the application", false, true);
 

@@ -49,6 +49,12 @@ namespace RalmeRo.Tests.RalmeRo
         {
             using (Window w = new Window()) Assert.EndsWith("Gartevo Hardware Connector for MSFS 2020/2024 & PMDG 737", w.Frm.Text);
             using (Window w = new Window(SimulatorMode.IFly)) Assert.Contains(" - iFly 737 MAX / MSFS 2020-2024", w.Frm.Text);
+            using (Window w = new Window(SimulatorMode.Zibo))
+            {
+                Assert.EndsWith(" - X-Plane 12 / Zibo 737-800X", w.Frm.Text);
+                // X-Plane starts by itself: nothing asks to connect to MSFS.
+                Assert.DoesNotContain("MS Flight Simulator", w.Get<Label>("labAcfDes").Text);
+            }
         }
 
         [Fact]
