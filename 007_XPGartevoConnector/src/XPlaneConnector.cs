@@ -97,6 +97,8 @@ namespace XPGartevoConnector
         public IDisposable Subscribe(DataRefElement dataref, int frequency, Action<DataRefElement, float> onchange)
         {
             dataref.Frequency = frequency;
+            // A new subscription hands on the first value it gets, even one seen before.
+            dataref.IsInitialized = false;
             AddSubscription(dataref, onchange);
             return new Unsubscriber(() => RemoveSubscription(dataref));
         }

@@ -78,13 +78,15 @@ namespace RalmeRo.Tests.XPlane
         {
             moXPlane.Set("sim/version/xplane_internal_version", 120100f);
             float fFirst = 0, fSecond = 0;
-            IDisposable oSub = moConnector.Subscribe(DataRefs.VersionXplaneInternalVersion, 20, (e, v) => fFirst = v);
+            // The same element is subscribed again, as a module does after a restart.
+            DataRefElement oVersion = DataRefs.VersionXplaneInternalVersion;
+            IDisposable oSub = moConnector.Subscribe(oVersion, 20, (e, v) => fFirst = v);
             moConnector.Start();
             Assert.True(WaitFor(() => fFirst == 120100f));
             oSub.Dispose();
             Assert.True(WaitFor(() => moPrinted.Any(s => s.StartsWith("RREF sim/version/xplane_internal_version") && s.Contains(" at 0 Hz"))));
             moConnector.Stop(1000);
-            moConnector.Subscribe(DataRefs.VersionXplaneInternalVersion, 20, (e, v) => fSecond = v);
+            moConnector.Subscribe(oVersion, 20, (e, v) => fSecond = v);
             moConnector.Start();
             Assert.True(WaitFor(() => fSecond == 120100f));
         }
