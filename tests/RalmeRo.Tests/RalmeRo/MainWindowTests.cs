@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -204,6 +205,25 @@ namespace RalmeRo.Tests.RalmeRo
                 w.Mip.SetInput("mb", 9, false);
                 H.Assert(() => lamps[1] == false);
                 Assert.Null(lamps[0]);
+            }
+        }
+
+        [Fact]
+        public void MinimiseGoesToTheTray()
+        {
+            // Minimising needs a window manager on the display: openbox plays the desktop's.
+            using (Process wm = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                System.Threading.Thread.Sleep(1500);
+                try
+                {
+                    using (Window w = new Window())
+                    {
+                        w.Frm.WindowState = FormWindowState.Minimized;
+                        H.Assert(() => !w.Frm.Visible && w.Get<NotifyIcon>("notifyIcon1").Visible);
+                    }
+                }
+                finally { wm.Kill(); }
             }
         }
 
