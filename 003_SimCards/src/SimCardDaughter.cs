@@ -21,10 +21,11 @@ namespace SimCards
 
         public SimCardDaughter(SimCardMother oSC)
         {
-            // The IP, UDP client, endpoint and send lock are copied once here. Later changes on
-            // the mother board are not seen by this daughter.
+            // The IP, owner, UDP client, endpoint and send lock are copied once here. Later changes
+            // on the mother board are not seen by this daughter.
             moSCMother = oSC;
             MotherBoardIP = oSC.MotherBoardIP;
+            Owner = oSC.Owner;
             moListener = oSC.moListener;
             moGroupEp = oSC.moGroupEp;
             SendSync = oSC.SendSync;

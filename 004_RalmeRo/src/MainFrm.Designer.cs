@@ -18,9 +18,9 @@ namespace RalmeRo
             // Menu, tool bar and status bar
             this.exitToolStripMenuItem = new ToolStripMenuItem("E&xit");
             this.fileToolStripMenuItem = new ToolStripMenuItem("&File", null, this.exitToolStripMenuItem);
-            this.cutToolStripMenuItem = new ToolStripMenuItem("Cu&t") { ShortcutKeys = Keys.Control | Keys.X };
-            this.copyToolStripMenuItem = new ToolStripMenuItem("&Copy") { ShortcutKeys = Keys.Control | Keys.C };
-            this.pasteToolStripMenuItem = new ToolStripMenuItem("&Paste") { ShortcutKeys = Keys.Control | Keys.V };
+            this.cutToolStripMenuItem = new ToolStripMenuItem("Cu&t");
+            this.copyToolStripMenuItem = new ToolStripMenuItem("&Copy");
+            this.pasteToolStripMenuItem = new ToolStripMenuItem("&Paste");
             this.editToolStripMenuItem = new ToolStripMenuItem("&Edit", null, this.cutToolStripMenuItem, this.copyToolStripMenuItem, this.pasteToolStripMenuItem);
             this.ScanGartevoModulesToolStripMenuItem = new ToolStripMenuItem("&Scan Gartevo modules");
             this.optionsToolStripMenuItem = new ToolStripMenuItem("&Options...");

@@ -21,7 +21,7 @@ namespace RalmeRo.Views
                 new PictureBox { Image = Properties.Resources.RalmeRoCleanLogo, Location = new Point(80, 12), Size = new Size(180, 31), SizeMode = PictureBoxSizeMode.Zoom },
                 new Label
                 {
-                    Name = "labAbout", Location = new Point(12, 54), Size = new Size(316, 84), TextAlign = ContentAlignment.TopCenter,
+                    Name = "labAbout", UseMnemonic = false, Location = new Point(12, 54), Size = new Size(316, 84), TextAlign = ContentAlignment.TopCenter,
                     Text = "RalmeRo V" + Application.ProductVersion + "\r\nGartevo Hardware Connector\r\nMSFS 2020/2024 (PMDG 737, iFly 737 MAX) & X-Plane 12 (Zibo 737)\r\n\r\n©" + DateTime.Now.Year + " Gartevo"
                 },
                 butOK

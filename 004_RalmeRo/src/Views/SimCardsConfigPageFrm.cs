@@ -36,7 +36,8 @@ namespace RalmeRo.Views
                 "\r\nThe boards send their inputs to this address (host port) and receive on the board port.";
             foreach (SimCardMother board in SimCardsMger.MotherBoardsList ?? new List<SimCardMother>())
             {
-                if (!allModules && board.GetIP() != simCardIp)
+                // A listener where no board ever reported has no designation yet.
+                if (string.IsNullOrEmpty(board.Den) || (!allModules && board.GetIP() != simCardIp))
                 {
                     continue;
                 }

@@ -204,6 +204,9 @@ namespace RalmeRo.Tests.RalmeRo
                 H.Assert(() => lamps[1] == true);
                 w.Mip.SetInput("mb", 9, false);
                 H.Assert(() => lamps[1] == false);
+                // A daughter's input blinks its module's lamp too.
+                w.Mip.SetInput("di1", 5, true);
+                H.Assert(() => lamps[1] == true);
                 Assert.Null(lamps[0]);
             }
         }
