@@ -1191,20 +1191,10 @@ namespace SimCards
 
         private void ADC11Daughter_Inputs(byte[] receiveBytes ) // AnalogInputsDaughter      
         {
-            // A missing daughter is created outside the lock and added only if still absent; a
-            // creation that loses the race is disposed.
-            var analogDaughter = (AnalogInputsDaughter)FindDaughter(SimCardBoardID.AnalogInputsID);
-            if (analogDaughter == null)
-            {
-                var createdDaughter = new AnalogInputsDaughter(this);
-                lock (DaughtersList)
-                {
-                    analogDaughter = DaughtersList.Find(item =>
-                        (item.ID == SimCardBoardID.AnalogInputsID)) as AnalogInputsDaughter;
-                    if (analogDaughter == null) { DaughtersList.Add(createdDaughter); analogDaughter = createdDaughter; }
-                }
-                if (!ReferenceEquals(analogDaughter, createdDaughter)) createdDaughter.Dispose();
-            }
+            // A daughter whose telegram comes before the mother telegram that reports it is
+            // connected here, with its DaughterConnected, as a digital input daughter is.
+            var analogDaughter = (AnalogInputsDaughter)(FindDaughter(SimCardBoardID.AnalogInputsID)
+                                 ?? OnDaughterConnected(SimCardBoardID.AnalogInputsID));
             analogDaughter.ReadAnalogInputs(receiveBytes);
             // Raised on every analog telegram, not only on changes.
             InvokeEventSafely(AnalogInputsChanged, this, new InputsEventArgs(MotherBoardIP.ToString(), Owner,

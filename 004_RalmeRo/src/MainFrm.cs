@@ -317,8 +317,10 @@ namespace RalmeRo
                 {
                     ToggleIFly();
                 }
-                // The scan is not awaited here. Its task is only awaited by FormClosing.
-                StartSimCardsScanAsync();
+                // The scan is not awaited here. Its task is only awaited by FormClosing. It starts
+                // once Load has returned: until then Mono's InvokeRequired is false on every
+                // thread, and the boards' threads would write the log box themselves.
+                BeginInvoke(new MethodInvoker(() => StartSimCardsScanAsync()));
             }
         }
 

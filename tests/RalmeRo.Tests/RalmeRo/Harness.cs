@@ -44,13 +44,14 @@ namespace RalmeRo.Tests.RalmeRo
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
 
         /// <summary>The main window of the given mode on the given config, shown (Load runs).</summary>
-        public static MainFrm Open(SimulatorMode mode, string config)
+        public static MainFrm Open(SimulatorMode mode, string config, Action<MainFrm> beforeShow = null)
         {
             NewHome("SIMULATOR_MODE = \"" + mode + "\"\n" + config);
             typeof(Program).GetProperty("ActiveSimulatorMode", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, mode);
             typeof(Program).GetProperty("SettingsFilePath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, UserConfig);
             ModulesCfg.SetConfigFilePath(UserConfig);
             MainFrm frm = new MainFrm();
+            beforeShow?.Invoke(frm);
             frm.Show();
             return frm;
         }

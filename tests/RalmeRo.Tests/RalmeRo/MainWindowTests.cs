@@ -27,9 +27,9 @@ namespace RalmeRo.Tests.RalmeRo
             public readonly StandInBoard Mip = new StandInBoard("127.0.0.37", 34201, "0131", "MIP", "di1");
             public readonly MainFrm Frm;
 
-            public Window(SimulatorMode mode = SimulatorMode.Pmdg, string config = Config)
+            public Window(SimulatorMode mode = SimulatorMode.Pmdg, string config = Config, Action<MainFrm> beforeShow = null)
             {
-                Frm = H.Open(mode, config);
+                Frm = H.Open(mode, config, beforeShow);
             }
 
             public T Get<T>(string field) => H.Get<T>(Frm, field);
@@ -195,10 +195,14 @@ namespace RalmeRo.Tests.RalmeRo
         [Fact]
         public void LogAndActivityLampFollowBoardInput()
         {
-            using (Window w = new Window())
+            int ui = Environment.CurrentManagedThreadId;
+            var writers = new System.Collections.Concurrent.ConcurrentBag<int>();
+            using (Window w = new Window(beforeShow: f => H.Get<TextBox>(f, "tbLog").TextChanged += (s, e) => writers.Add(Environment.CurrentManagedThreadId)))
             {
                 w.Scanned();
                 Assert.Contains("SimCard Daughter Board found: 0131-IN1", w.Get<TextBox>("tbLog").Text);
+                // Every line, the boards' own ones too, is written on the UI thread.
+                Assert.All(writers, id => Assert.Equal(ui, id));
                 bool?[] lamps = w.Get<bool?[]>("moInputActivityStates");
                 w.Mip.SetInput("mb", 9, true);
                 H.Assert(() => lamps[1] == true);

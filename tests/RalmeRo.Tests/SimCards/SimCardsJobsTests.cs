@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using SimCardBoard;
 using SimCards;
 using SimDefinitions;
@@ -64,6 +65,37 @@ namespace RalmeRo.Tests.SimCards
                 }
             }
             finally { SimCardsMger.DaughterConnected -= onDaughter; }
+        }
+
+        [Fact]
+        public void AdcTelegramBeforeTheMotherTelegram_StillConnectsTheAdcDaughter()
+        {
+            var dens = new List<string>();
+            EventHandler<DaughterEventArgs> onDaughter = (s, e) => { lock (dens) dens.Add(e.Den); };
+            SimCardsMger.DaughterConnected += onDaughter;
+            new SimCardsMger();
+            SimCardMother mother = SimCardsMger.CreateMotherBoard(30009, "MCP");
+            try
+            {
+                using (var board = new UdpClient(new IPEndPoint(IPAddress.Parse(Ip), StandInBoard.BoardPort)))
+                {
+                    var host = new IPEndPoint(IPAddress.Loopback, 30009);
+                    // The ADC daughter's telegram (source 3) first, then the mother's with the ADC bit.
+                    byte[] adc = new byte[30], mb = new byte[28];
+                    new byte[] { 0x53, 0x43, 0x01, 0xA2, 3 }.CopyTo(adc, 0);
+                    new byte[] { 0x53, 0x43, 0x01, 0xA2, 0, 1 << 5 }.CopyTo(mb, 0);
+                    Task<bool> receiving = Task.Run(() => mother.AsyncReceiveInputs());
+                    Assert.True(Until(() => { board.Send(adc, adc.Length, host); return mother.FindDaughter(SimCardBoardID.AnalogInputsID) != null; }));
+                    board.Send(mb, mb.Length, host);
+                    Assert.True(receiving.Result);
+                    Assert.True(Until(() => { lock (dens) return dens.SequenceEqual(new[] { "01A2-ADC" }); }));
+                }
+            }
+            finally
+            {
+                SimCardsMger.DaughterConnected -= onDaughter;
+                SimCardsMger.Close();
+            }
         }
 
         [Fact]
