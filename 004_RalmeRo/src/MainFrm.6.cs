@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace RalmeRo
@@ -108,7 +109,9 @@ namespace RalmeRo
 
                 try
                 {
-                    SimCards.SimCardsMger.Close();
+                    // Closed off the UI thread: a board's thread in a telegram holds the lock that
+                    // Close waits on while it may wait in Invoke for this thread (a new node).
+                    await Task.Run(() => SimCards.SimCardsMger.Close());
                 }
                 catch (Exception ex)
                 {

@@ -256,7 +256,15 @@ namespace RalmeRo.Tests.RalmeRo
             using (Window w = new Window())
             {
                 w.Scanned();
-                H.Close(w.Frm);
+                // The MIP board comes back with a second input daughter, and the window is closed
+                // while the board's thread, inside that telegram, waits on the UI thread to add
+                // the daughter's node (the UI thread does not pump until it closes).
+                w.Mip.Dispose();
+                using (new StandInBoard("127.0.0.37", 34201, "0131", "MIP", "di1,di2"))
+                {
+                    System.Threading.Thread.Sleep(500);
+                    H.Close(w.Frm);
+                }
                 Assert.Empty(SimCardsMger.MotherBoardsList ?? new System.Collections.Generic.List<SimCardMother>());
                 new UdpClient(34200).Dispose();
             }
