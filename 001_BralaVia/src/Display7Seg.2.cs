@@ -95,9 +95,10 @@ namespace BralaVia
 
                     break;
 
-                // The two bd_bc models share a 10-pin layout with common on pins 3 and 8.
+                // The three bd_bc models share a 10-pin layout with common on pins 3 and 8.
                 case Display7SegType.d7seg_bd_bc_com:
                 case Display7SegType.d7seg_bd_bc_none_pin:
+                case Display7SegType.d7seg_bd_bc_pin_1:
 
                     i = 1;
                     PinsList.Add(new CompPin(i++, CompPinDen.comp_seg_g, ""));
