@@ -268,7 +268,14 @@ namespace SimCards
 
             // Cancelled outside the lock. The cancelled pulse then skips its "off" telegram, and
             // its cleanup sees that it no longer owns the dictionary entry.
-            existingPulse?.Cancel();
+            try
+            {
+                existingPulse?.Cancel();
+            }
+            catch (ObjectDisposedException)
+            {
+                // The previous pulse has already finished and released its source.
+            }
             initialSentBytes = SendDigOut(iOutNr, true);
             return CompleteShortCommandAsync(iOutNr, iMils, initialSentBytes, pulseCancellation);
         }
