@@ -312,25 +312,23 @@ namespace SimCards
                iVal = (byte)(128 | iVal);
             }
             byte[] Cu32Tel;
-            // Builds one telegram from group 1's cache and sends it to every group, so the other
-            // groups lose their own cached segments.
-            Cu32Tel = CreateDispTel(bKeepPrevValInGroup, SimCardDispGroup.DISPLAY_GROUP_1);
-            for (int i = (int)DataDispInTel.Disp1; i <= (int)DataDispInTel.Disp8; i++)
-            {
-               if (bKeepPrevValInGroup)
-               {
-                  // Keeping previous values ORs the new segments in, so segments never switch off
-                  // this way.
-                  Cu32Tel[i] = (byte)(Cu32Tel[i] | iVal);
-               }
-               else
-               {
-                  Cu32Tel[i] = iVal;
-               }
-            }
-
+            // Builds one telegram per group from that group's own cache and sends it to that group.
             foreach (SimCardDispGroup dispGr in Enum.GetValues(typeof(SimCardDispGroup)))
             {
+               Cu32Tel = CreateDispTel(bKeepPrevValInGroup, dispGr);
+               for (int i = (int)DataDispInTel.Disp1; i <= (int)DataDispInTel.Disp8; i++)
+               {
+                  if (bKeepPrevValInGroup)
+                  {
+                     // Keeping previous values ORs the new segments in, so segments never switch off
+                     // this way.
+                     Cu32Tel[i] = (byte)(Cu32Tel[i] | iVal);
+                  }
+                  else
+                  {
+                     Cu32Tel[i] = iVal;
+                  }
+               }
                Cu32Tel[4] = Convert.ToByte(dispGr);
                iSentBytes += Send(Cu32Tel);
                UpdateCuDispBytes(dispGr, Cu32Tel);
