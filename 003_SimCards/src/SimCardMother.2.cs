@@ -79,9 +79,9 @@ namespace SimCards
 
             if (iHostPort < 1160) //1150
                 GartevoSimulator = GartevoSim.GARTEVO2;
-            if (iHostPort > 1160 && iHostPort < 1170) //1160
+            if (iHostPort >= 1160 && iHostPort < 1170) //1160
                 GartevoSimulator = GartevoSim.BOOST1;
-            if (iHostPort > 1170 && iHostPort < 1180) //1170
+            if (iHostPort >= 1170 && iHostPort < 1180) //1170
                 GartevoSimulator = GartevoSim.BOOST2;
 
             RecTimeout = 100;
