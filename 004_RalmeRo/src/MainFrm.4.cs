@@ -666,7 +666,7 @@ namespace RalmeRo
 
                 PostSimCardUi(new Action(() =>
                 {
-                    AddModPaFNode(0, string.Empty, string.Empty);
+                    AddModPaFNode(0, string.Empty, ((ModEventArgs)e).Owner.ToString());
                 }));
             }
             catch (Exception ex)
@@ -909,7 +909,7 @@ namespace RalmeRo
 
                 // Duplicates are checked by board den only; module nodes are named by module text,
                 // so one module name can appear under several boards.
-                if (NodeExists(sDen))
+                if (!string.IsNullOrEmpty(sDen) && NodeExists(sDen))
                 {
                     return;
                 }
