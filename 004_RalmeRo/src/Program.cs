@@ -240,7 +240,7 @@ internal static class Program
             // The file is written as UTF-8 without a BOM. A failure is only logged, and startup
             // continues.
             File.WriteAllText(Path.Combine(applicationDataDirectory, "executable.path"),
-                Assembly.GetExecutingAssembly().Location, new System.Text.UTF8Encoding(false));
+                Application.ExecutablePath, new System.Text.UTF8Encoding(false));
         }
         catch (Exception ex)
         {
