@@ -45,8 +45,11 @@ namespace LantaVia.View
             // Only Save sets the flag, so Cancel or closing from the title bar leaves the caller's
             // values untouched.
             if (SaveButPressed) {
+                int port;
+                if (!int.TryParse(txPort.Text, out port))
+                    return false;
                 sIP = txIP.Text;
-                iPort = Convert.ToInt32(txPort.Text);
+                iPort = port;
             }
             return SaveButPressed;
         }
