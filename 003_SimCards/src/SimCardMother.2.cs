@@ -1392,7 +1392,14 @@ namespace SimCards
 
             // Cancel runs outside the lock because it may run continuations of the old pulse,
             // which take moOutputPulseSync.
-            previousCancellation?.Cancel();
+            try
+            {
+                previousCancellation?.Cancel();
+            }
+            catch (ObjectDisposedException)
+            {
+                // The previous pulse has already finished and released its source.
+            }
             initialSentBytes = SendDigOut(iOutNr, true);
             return CompleteShortCommandAsync(iOutNr, iMils, initialSentBytes, pulseCancellation);
         }

@@ -1635,7 +1635,8 @@ namespace SimCards
                 // cleanup sees a different entry and leaves it in place.
                 moOutputPulseCancellations[iOutNr] = pulseCancellation;
             }
-            previousPulse?.Cancel();
+            // The previous pulse may have finished meanwhile and disposed its source.
+            try { previousPulse?.Cancel(); } catch (ObjectDisposedException) { }
 
             // ON is sent even when the output is already on. If that telegram is suppressed as
             // unchanged, 0 is reported, but OFF still follows after the delay.
