@@ -1598,25 +1598,24 @@ namespace SimCards
                 {
                     iVal |= 128;
                 }
-                byte[] telegram = this.CreateDispTel(bKeepPrevValInGroup, SimCardDispGroup.Group1);
-                // Bytes 5..12 are the eight digits of a group; with keep-previous the value is
-                // ORed into the digits of group 1, and the same bytes are then sent to every
-                // group.
-                for (int i = 5; i < 13; i++)
-                {
-                    if (bKeepPrevValInGroup)
-                    {
-                        telegram[i] |= iVal;
-                    }
-                    else
-                    {
-                        telegram[i] = iVal;
-                    }
-                }
-                // Each group receives its own telegram, and the group state is updated after each
-                // send.
+                // Each group receives its own telegram, built from that group's own digits, and the
+                // group state is updated after each send.
                 foreach (SimCardDispGroup gr in (SimCardDispGroup[])Enum.GetValues(typeof(SimCardDispGroup)))
                 {
+                    byte[] telegram = this.CreateDispTel(bKeepPrevValInGroup, gr);
+                    // Bytes 5..12 are the eight digits of a group; with keep-previous the value is
+                    // ORed into them.
+                    for (int i = 5; i < 13; i++)
+                    {
+                        if (bKeepPrevValInGroup)
+                        {
+                            telegram[i] |= iVal;
+                        }
+                        else
+                        {
+                            telegram[i] = iVal;
+                        }
+                    }
                     telegram[4] = Convert.ToByte(gr);
                     iRCTot += Send(telegram);
                     UpdateCuDispBytes(gr, telegram);
