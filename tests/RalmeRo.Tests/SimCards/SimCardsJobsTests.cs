@@ -160,6 +160,25 @@ namespace RalmeRo.Tests.SimCards
             }
         }
 
+        /// <summary>
+        /// Pulses on one output from several callers: a new pulse often replaces one that has just
+        /// finished and disposed its source.
+        /// </summary>
+        [Fact]
+        public void OverlappingPulsesOnOneOutput_DoNotThrow()
+        {
+            var mother = new SimCardMother(1150, "MCP");
+            var daughter = new DigOutputsDaughter(mother, SimCardBoardID.DigOutputsID1);
+            Parallel.For(0, 4, t =>
+            {
+                for (int i = 0; i < 20000; i++)
+                {
+                    mother.SendShortCmd(7, i % 2);
+                    daughter.SendShortCmd(7, i % 2);
+                }
+            });
+        }
+
         [Fact]
         public void SevenSegmentTextAndBrightness_ReachTheBoard()
         {
