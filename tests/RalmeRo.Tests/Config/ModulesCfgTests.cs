@@ -20,7 +20,7 @@ namespace RalmeRo.Tests.Config
 
         private static string ShippedConfig([CallerFilePath] string sSource = "")
         {
-            return Path.Combine(Path.GetDirectoryName(sSource), "..", "..", "..", "004_RalmeRo", "config.ini");
+            return Path.Combine(Path.GetDirectoryName(sSource), "..", "..", "..", "RalmeRo", "config.ini");
         }
 
         private void Load(params string[] lines)
