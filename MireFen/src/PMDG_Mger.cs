@@ -484,7 +484,7 @@ namespace MireFen
             {
                 moSimConnect.TransmitClientEvent(
                     SimConnect.SIMCONNECT_OBJECT_ID_USER,
-                    (Enum)evnt,
+                    evnt,
                     value,
                     SIMCONNECT_GROUP_PRIORITY.HIGHEST,
                     SIMCONNECT_EVENT_FLAG.GROUPID_IS_PRIORITY);

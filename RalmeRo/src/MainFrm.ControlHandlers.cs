@@ -204,12 +204,12 @@ namespace RalmeRo
         /// </summary>
         private void cbPedVer_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ((SimMod)moGartevoFlightSimModsMger.FindModPlugAndFly(SimModPF.speedNGpedPF)).Version = cbPedVer.Text;
+            moGartevoFlightSimModsMger.FindModPlugAndFly(SimModPF.speedNGpedPF).Version = cbPedVer.Text;
         }
 
         private void cbRudderVer_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ((SimMod)(RudderTrimIDC)moGartevoFlightSimModsMger.FindIDCMod(SimModPF.speedNGpedPF, SimModType.rudderTrimIDC, ModLoc.none)).Version = cbRudderVer.Text;
+            ((RudderTrimIDC)moGartevoFlightSimModsMger.FindIDCMod(SimModPF.speedNGpedPF, SimModType.rudderTrimIDC, ModLoc.none)).Version = cbRudderVer.Text;
         }
 
         private void cbRudderDir_SelectedIndexChanged(object sender, EventArgs e)

@@ -336,7 +336,7 @@ namespace SimCards
             {
                 // Exceptions from log handlers are swallowed here, since reporting them would go
                 // back through the same handlers.
-                try { handler((sender == null) ? (object)this : sender, e); } catch { }
+                try { handler((sender == null) ? this : sender, e); } catch { }
             }
         }
 
@@ -351,7 +351,7 @@ namespace SimCards
             {
                 try
                 {
-                    handler((sender == null) ? (object)this : sender, args);
+                    handler((sender == null) ? this : sender, args);
                 }
                 catch (Exception ex)
                 {
@@ -1763,7 +1763,7 @@ namespace SimCards
                         loBytesArray[4] = loDispGroup;
                         byte loDispVal = loNewBytes[0];
                         if (bPoint)
-                            loDispVal = (byte)(loDispVal |= (byte)(0x80));
+                            loDispVal |= 0x80;
                         loBytesArray[loAddr] = loDispVal;
                         var groupValue = (SimCardDispGroup)loDispGroup;
                         // An identical group telegram is skipped and returns 0, the same result as
@@ -1813,7 +1813,7 @@ namespace SimCards
                     {
                         if (iPointPos < loDispArray.Length)
                         {
-                            loDispArray[iPointPos] = (byte)(loDispArray[iPointPos] | (byte)(0x80));
+                            loDispArray[iPointPos] |= 0x80;
                         }
                     }
                     lock (SendSync)
@@ -1858,7 +1858,7 @@ namespace SimCards
             try
             {
                 if (bPoints)
-                    iVal = (byte)(iVal | (byte)(0x80));
+                    iVal |= 0x80;
 
                 // Each group is suppressed and marked independently, so a failed send for one
                 // group does not stop the others. With bKeepPrevValInGroup, each group gets its
