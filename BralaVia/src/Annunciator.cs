@@ -33,8 +33,7 @@ namespace BralaVia
 
         public string GetText()
         {
-            string str = "";
-            str = msTextLine1;
+            string str = msTextLine1;
 
             if (! String.IsNullOrEmpty(msTextLine2))
             {

@@ -1105,7 +1105,7 @@ namespace RalmeRo
 
             TreeNode[] oNodes = treeView1.Nodes.Find(sDen, true);
 
-            return oNodes.Length > 0 ? true : false;
+            return oNodes.Length > 0;
         }
 
         //->> get a tree node index

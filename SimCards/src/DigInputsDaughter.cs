@@ -59,13 +59,12 @@ namespace SimCards
         {
 
             bool bRes = false;
-            byte[] DIGS_Bytes = new byte[8];
+            byte[] DIGS_Bytes;
 
             // The 64 input bits are telegram bytes 8-15, and BitArray maps bit 0 of byte 8 to
             // input 1. A shorter buffer yields fewer bits instead of throwing.
             DIGS_Bytes = receiveBytes.Skip(8).Take(8).ToArray();
 
-            CuDigInputsBits = null;
             CuDigInputsBits = new BitArray(DIGS_Bytes);
 
             if (!HasDigitalInputSnapshot || !CompareBitArrays(CuDigInputsBits, PrevDigInputsBits))
