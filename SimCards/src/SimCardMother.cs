@@ -154,7 +154,7 @@ namespace SimCards
         /// </summary>
         private void UpdateHardwareCapabilities(byte[] packet)
         {
-            if (packet == null || packet.Length < 28 || packet[4] != 0) return;
+            if (packet == null || packet.Length < ConsS.SCMB_TELEGRAM_LEN || packet[4] != (byte)InputsSource.InputMother) return;
             byte discovered = 0;
             // Bytes 28..32 must match the fixed marker exactly, and the top three bits of byte 33
             // must be clear. For example, 0x13 enables PWM channels 1 and 2 and sets IsNgMip,
@@ -1953,9 +1953,8 @@ namespace SimCards
                 // SC:(0x53)(0x43) - ID(0)->(0x00)-
                 // ChannelPWM(1) type=16 bright, 1-4 Channel PWM
                 // BRIGHTNESS
-                loTelegram[0] = 0x53;
-                loTelegram[1] = 0x43;
-                loTelegram[2] = 0x00;
+                ConsS.SCTEL_HEAD.CopyTo(loTelegram, 0);
+                loTelegram[2] = (byte)SimCardBoardID.MotherID;
                 loTelegram[3] = 0x10;
                 loTelegram[4] = channel;
                 loTelegram[5] = iBrightness;

@@ -15,8 +15,6 @@ namespace GartevoFlightSimModules.Modules
     /// </summary>
     public class SimMod_SCEth : SimMod_PlugAndFly
     {
-        private const uint PMDG_PUSH = 0x20000000, PMDG_STEP_UP = 0x4000, PMDG_STEP_DOWN = 0x2000;
-
         private readonly List<IDisposable> mlXpSubscriptions = new List<IDisposable>();
         private readonly List<SimMod_IDC> mlModules = new List<SimMod_IDC>();
 
@@ -104,12 +102,12 @@ namespace GartevoFlightSimModules.Modules
                         break;
                     case CompType.PushButton:
                         if (pin.State)
-                            Mger.RouteToSimulator(ctl.Evt, PMDG_PUSH, ctl.XpOn);
+                            Mger.RouteToSimulator(ctl.Evt, (uint)MOUSE_EVENTS.MOUSE_FLAG_LEFTSINGLE, ctl.XpOn);
                         break;
                     case CompType.Encoder:
                         bool? up = idc.EncoderStep(ctl, pin);
                         if (up != null)
-                            Mger.RouteToSimulator(ctl.Evt, up.Value ? PMDG_STEP_UP : PMDG_STEP_DOWN, up.Value ? ctl.XpOn : ctl.XpOff);
+                            Mger.RouteToSimulator(ctl.Evt, up.Value ? (uint)MOUSE_EVENTS.MOUSE_FLAG_WHEEL_UP : (uint)MOUSE_EVENTS.MOUSE_FLAG_WHEEL_DOWN, up.Value ? ctl.XpOn : ctl.XpOff);
                         break;
                 }
             }
