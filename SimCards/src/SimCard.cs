@@ -30,10 +30,10 @@ namespace SimCards
         public IPAddress MotherBoardIP { get; set; }
 
         //para mandar los datagramas
-        public UdpClient moListener { get; set; }
+        public UdpClient moOutputClient { get; set; }
 
         //destino de los datagramas
-        public IPEndPoint moGroupEp { get; set; }
+        public IPEndPoint moBoardEndPoint { get; set; }
         /// <summary>
         /// Daughter boards replace this with the mother board's object, so all boards sharing one
         /// socket serialise their sends on the same lock.
@@ -149,20 +149,20 @@ namespace SimCards
             // taken again by the thread that holds them.
             lock (SendSync)
             {
-                UdpClient listener = moListener;
-                IPEndPoint groupEp = moGroupEp;
+                UdpClient outputClient = moOutputClient;
+                IPEndPoint boardEndPoint = moBoardEndPoint;
                 IPAddress motherBoardIp = MotherBoardIP;
 
                 // Nothing is sent until a real mother board address is set. IPAddress.Any counts
                 // as unconfigured, and 0 bytes is returned.
-                if (listener == null || groupEp == null || motherBoardIp == null || motherBoardIp.Equals(IPAddress.Any))
+                if (outputClient == null || boardEndPoint == null || motherBoardIp == null || motherBoardIp.Equals(IPAddress.Any))
                 {
                     return 0;
                 }
 
                 try
                 {
-                    return listener.Send(sendBytes, sendBytes.Length, groupEp);
+                    return outputClient.Send(sendBytes, sendBytes.Length, boardEndPoint);
                 }
                 catch (ObjectDisposedException)
                 {

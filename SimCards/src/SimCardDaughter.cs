@@ -26,8 +26,8 @@ namespace SimCards
             moSCMother = oSC;
             MotherBoardIP = oSC.MotherBoardIP;
             Owner = oSC.Owner;
-            moListener = oSC.moListener;
-            moGroupEp = oSC.moGroupEp;
+            moOutputClient = oSC.moOutputClient;
+            moBoardEndPoint = oSC.moBoardEndPoint;
             SendSync = oSC.SendSync;
         }
 

@@ -391,21 +391,21 @@ namespace SimCards
                 MotherBoardIP = e.Address;
                 Den = sDen;
                 FullDen = "SimCard SC-MB" + Den;
-                UdpClient previousListener;
+                UdpClient previousOutputClient;
                 // The sender and endpoint are swapped under SendSync so no send uses a
                 // half-updated pair; daughters share the same sender and lock so their sends go to
                 // the new board too.
                 lock (SendSync)
                 {
-                    previousListener = moListener;
-                    moListener = new UdpClient();
-                    moGroupEp = new IPEndPoint(this.MotherBoardIP, SimCardsMger.ClientPort);
+                    previousOutputClient = moOutputClient;
+                    moOutputClient = new UdpClient();
+                    moBoardEndPoint = new IPEndPoint(this.MotherBoardIP, SimCardsMger.ClientPort);
                     lock (DaughtersList)
                     {
                         foreach (SimCardDaughter daughter in DaughtersList)
                         {
-                            daughter.moListener = moListener;
-                            daughter.moGroupEp = moGroupEp;
+                            daughter.moOutputClient = moOutputClient;
+                            daughter.moBoardEndPoint = moBoardEndPoint;
                             daughter.MotherBoardIP = MotherBoardIP;
                             daughter.SendSync = SendSync;
                         }
@@ -416,7 +416,7 @@ namespace SimCards
                 // SendSync finish on a client that is still open.
                 try
                 {
-                    previousListener?.Close();
+                    previousOutputClient?.Close();
                 }
                 catch (ObjectDisposedException)
                 {
@@ -1807,9 +1807,9 @@ namespace SimCards
 
             lock (SendSync)
             {
-                senderToClose = moListener;
-                moListener = null;
-                moGroupEp = null;
+                senderToClose = moOutputClient;
+                moOutputClient = null;
+                moBoardEndPoint = null;
             }
 
             try

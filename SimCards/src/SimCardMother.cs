@@ -115,14 +115,14 @@ namespace SimCards
                 // An equal address is a no-op. Without an output client yet, only the address is
                 // recorded for the first SetHostIP.
                 if (Equals(outputLocalAddress, localAddress)) return;
-                if (moListener != null)
+                if (moOutputClient != null)
                 {
                     // If client creation throws, the current client and address remain in use.
                     var newClient = SimCardNetwork.CreateOutputClient(localAddress);
-                    oldClient = moListener;
-                    moListener = newClient;
+                    oldClient = moOutputClient;
+                    moOutputClient = newClient;
                     lock (DaughtersList)
-                        foreach (var d in DaughtersList) d.moListener = newClient;
+                        foreach (var d in DaughtersList) d.moOutputClient = newClient;
                 }
                 outputLocalAddress = localAddress;
             }
@@ -608,22 +608,22 @@ namespace SimCards
                 UdpClient loOldUdpClient;
                 lock (SendSync)
                 {
-                    loOldUdpClient = moListener;
-                    moListener = SimCardNetwork.CreateOutputClient(outputLocalAddress);
-                    moGroupEp = new IPEndPoint(MotherBoardIP, SimCardsMger.ClientPort);
+                    loOldUdpClient = moOutputClient;
+                    moOutputClient = SimCardNetwork.CreateOutputClient(outputLocalAddress);
+                    moBoardEndPoint = new IPEndPoint(MotherBoardIP, SimCardsMger.ClientPort);
 
                     lock (DaughtersList)
                         foreach (var item in DaughtersList)
                         {
-                            item.moListener = moListener;
-                            item.moGroupEp = moGroupEp;
+                            item.moOutputClient = moOutputClient;
+                            item.moBoardEndPoint = moBoardEndPoint;
                             item.MotherBoardIP = MotherBoardIP;
                             item.SendSync = SendSync;
                         }
                 }
 
                 // The old client is closed after SendSync is released. No sender can obtain it any
-                // more, because moListener was replaced under the lock.
+                // more, because moOutputClient was replaced under the lock.
                 try { loOldUdpClient?.Close(); } catch (ObjectDisposedException) { }
                 InvalidateOutputStateCache();
             }
@@ -2105,9 +2105,9 @@ namespace SimCards
             // lock while sending, so none is using it when it is closed.
             lock (SendSync)
             {
-                oldUdpClient = moListener;
-                moListener = null;
-                moGroupEp = null;
+                oldUdpClient = moOutputClient;
+                moOutputClient = null;
+                moBoardEndPoint = null;
             }
             try { oldUdpClient?.Close(); }
             catch (ObjectDisposedException) { }

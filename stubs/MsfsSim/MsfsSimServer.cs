@@ -31,7 +31,7 @@ namespace MsfsSim
             public string[] ClientDataFields = new string[0];
         }
 
-        private readonly TcpListener moListener;
+        private readonly TcpListener moOutputClient;
         private readonly List<Client> moClients = new List<Client>();
         private readonly Dictionary<string, string> moFields = new Dictionary<string, string>();
         private readonly List<string> moLog = new List<string>();
@@ -45,8 +45,8 @@ namespace MsfsSim
 
         public MsfsSimServer(int iPort)
         {
-            moListener = new TcpListener(IPAddress.Loopback, iPort);
-            moListener.Start();
+            moOutputClient = new TcpListener(IPAddress.Loopback, iPort);
+            moOutputClient.Start();
             new Thread(AcceptLoop) { IsBackground = true, Name = "MsfsSim" }.Start();
         }
 
@@ -56,7 +56,7 @@ namespace MsfsSim
             {
                 while (true)
                 {
-                    TcpClient oTcp = moListener.AcceptTcpClient();
+                    TcpClient oTcp = moOutputClient.AcceptTcpClient();
                     var oClient = new Client { Writer = new StreamWriter(oTcp.GetStream(), new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" } };
                     lock (moClients)
                         moClients.Add(oClient);
@@ -201,7 +201,7 @@ namespace MsfsSim
 
         public void Dispose()
         {
-            moListener.Stop();
+            moOutputClient.Stop();
             lock (moClients)
             {
                 moClients.ForEach(c => { try { c.Writer.Dispose(); } catch (IOException) { } });
