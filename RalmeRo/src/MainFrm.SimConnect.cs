@@ -1004,16 +1004,16 @@ namespace RalmeRo
                     return false;
                 }
 
-                var oLiuneConfig = File.ReadLines(ModulesCfg.ConfigFilePath).ToList();
+                var lConfigLines = File.ReadLines(ModulesCfg.ConfigFilePath).ToList();
                 // X-Plane settings are read only for the Zibo setup.
                 if (IsZibo)
                 {
-                    ReadXPlaneSettings(oLiuneConfig);
+                    ReadXPlaneSettings(lConfigLines);
                 }
 
                 // ReadFS_Data fails when SIM_MODEL is missing or empty. msSimModel is checked
                 // below.
-                if (!ReadFS_Data(oLiuneConfig))
+                if (!ReadFS_Data(lConfigLines))
                 {
                     AddLog("Invalid configuration: SIM_MODEL is missing or empty.", true, true);
                     MessageBox.Show(this,

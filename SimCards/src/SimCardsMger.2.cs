@@ -488,7 +488,7 @@ namespace SimCards
         {
             try
             {
-                SimCardMother fs;
+                SimCardMother oMother;
                 bool isExistingBoard;
 
                 // The lookup and the insertion happen under one lock, so two threads creating the
@@ -501,32 +501,32 @@ namespace SimCards
                     // Boards are keyed by HostPort, so at most one mother exists per port. A
                     // second call for the same port returns the existing object and only updates
                     // its Owner.
-                    fs = mlMotherBoards.Find(item => item.HostPort == iHostPort);
-                    isExistingBoard = fs != null;
+                    oMother = mlMotherBoards.Find(item => item.HostPort == iHostPort);
+                    isExistingBoard = oMother != null;
 
-                    if (fs == null)
+                    if (oMother == null)
                     {
-                        fs = new SimCardMother(iHostPort, sOwner);
-                        mlMotherBoards.Add(fs);
+                        oMother = new SimCardMother(iHostPort, sOwner);
+                        mlMotherBoards.Add(oMother);
                     }
                     else
                     {
                         // Keep the local owner in sync with the value received from UDP.
-                        fs.Owner = sOwner;
+                        oMother.Owner = sOwner;
                     }
                 }
 
                 // Handlers are attached outside the lock so that any event raised while attaching
                 // does not run subscriber code while MotherBoardsSync is held.
-                AttachMotherBoardHandlers(fs);
+                AttachMotherBoardHandlers(oMother);
 
                 // Existing objects can be identified by an earlier telegram while
                 // this method only discovers the shared HostPort entry. Replay the
                 // one-shot discovery event for an immediate form response.
                 if (isExistingBoard)
-                    fs.RaiseMotherConnectedIfIdentified();
+                    oMother.RaiseMotherConnectedIfIdentified();
 
-                return fs;
+                return oMother;
             }
             catch (SocketException exc)
             {
@@ -1257,7 +1257,7 @@ namespace SimCards
             List<IpAddressStr> lIpNetwork = new List<IpAddressStr>();
             // This is the first three octets of 127.0.0.x joined with no dots, so loopback
             // addresses are skipped.
-            string strRetVal = "12700";
+            string sLoopbackBody = "12700";
             string sLocalIP = "";
 
             //*** Goes through all the interfaces of the machine ***
@@ -1278,7 +1278,7 @@ namespace SimCards
                         sLocalIP = "";
                     }
                     //*** Stores each valid IPv4 address ***
-                    if (addrInfo.Address.AddressFamily == AddressFamily.InterNetwork && sLocalIP != strRetVal)
+                    if (addrInfo.Address.AddressFamily == AddressFamily.InterNetwork && sLocalIP != sLoopbackBody)
                     {
                         //*** Creates the instance and stores it when sIPBody is empty or matches ***
                         IpAddressStr oIP = new IpAddressStr
