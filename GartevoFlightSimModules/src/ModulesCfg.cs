@@ -131,7 +131,7 @@ namespace GartevoFlightSimModules
 
         public static void WriteConfigField(string key, string value)
         {
-            gff.WriteFields(ConfigFilePath, new KeyValuePair<string, string>(key, value));
+            ConfigFields.WriteFields(ConfigFilePath, new KeyValuePair<string, string>(key, value));
         }
 
         public static void WriteConfigField(string key, bool value)
@@ -150,7 +150,7 @@ namespace GartevoFlightSimModules
             CfgData data = new CfgData();
             foreach (KeyValuePair<SimModPF, string> oKey in moModKeys)
             {
-                string sValue = gff.ReadField(lines, oKey.Value);
+                string sValue = ConfigFields.ReadField(lines, oKey.Value);
                 if (string.IsNullOrEmpty(sValue))
                 {
                     continue;
@@ -164,7 +164,7 @@ namespace GartevoFlightSimModules
                 data.moMods[oMod.Panel] = oMod;
             }
 
-            data.msSimModel = gff.ReadField(lines, "SIM_MODEL") ?? string.Empty;
+            data.msSimModel = ConfigFields.ReadField(lines, "SIM_MODEL") ?? string.Empty;
             data.msIFlyPlatform = Text(lines, "IFLY_PLATFORM", data.msIFlyPlatform);
             data.msMcpEfis = Text(lines, "MCP_EFIS", data.msMcpEfis);
             data.msRudderTrimVer = Text(lines, "RUDDER_TRIM_VER", data.msRudderTrimVer);
@@ -221,19 +221,19 @@ namespace GartevoFlightSimModules
 
         private static string Text(List<string> lines, string key, string sDefault)
         {
-            string sValue = gff.ReadField(lines, key);
+            string sValue = ConfigFields.ReadField(lines, key);
             return string.IsNullOrEmpty(sValue) ? sDefault : sValue;
         }
 
         private static bool Flag(List<string> lines, string key, ref bool bValue)
         {
-            string sValue = gff.ReadField(lines, key);
+            string sValue = ConfigFields.ReadField(lines, key);
             return string.IsNullOrEmpty(sValue) || bool.TryParse(sValue, out bValue);
         }
 
         private static bool Number(List<string> lines, string key, int iMin, int iMax, ref int iValue)
         {
-            string sValue = gff.ReadField(lines, key);
+            string sValue = ConfigFields.ReadField(lines, key);
             if (string.IsNullOrEmpty(sValue))
             {
                 return true;

@@ -62,8 +62,8 @@ namespace RalmeRo
                 // previous msSimModel stays.
                 msSimModel = sModel;
 
-                gff.ReadField(lLines, "XP_SERVER_IP");
-                gff.ReadField(lLines, "XP_PORT");
+                ConfigFields.ReadField(lLines, "XP_SERVER_IP");
+                ConfigFields.ReadField(lLines, "XP_PORT");
 
                 return true;
             }

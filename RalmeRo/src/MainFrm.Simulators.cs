@@ -303,7 +303,7 @@ namespace RalmeRo
         private void ReadXPlaneSettings(List<string> lines)
         {
             string value;
-            if (SimDefinitions.gff.TryReadField(lines, "XP_SERVER_IP", out value))
+            if (SimDefinitions.ConfigFields.TryReadField(lines, "XP_SERVER_IP", out value))
                 this.xplaneAddress = value.Trim();
 
             IPAddress parsed;
@@ -311,7 +311,7 @@ namespace RalmeRo
             // already held. Only IPv4 is accepted.
             if (!IPAddress.TryParse(this.xplaneAddress, out parsed) || parsed.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork)
                 throw new InvalidDataException("XP_SERVER_IP must be an IPv4 address.");
-            if (SimDefinitions.gff.TryReadField(lines, "XP_PORT", out value))
+            if (SimDefinitions.ConfigFields.TryReadField(lines, "XP_PORT", out value))
             {
                 // A parse failure sets xplanePort to 0 before throwing. A missing XP_PORT keeps
                 // the current port.
@@ -321,7 +321,7 @@ namespace RalmeRo
 
             string settingsModel;
             // The model must match exactly, with no trimming or case folding.
-            if (!gff.TryReadField(lines, "SIM_MODEL", out settingsModel) || settingsModel != "Boeing 737-NG")
+            if (!ConfigFields.TryReadField(lines, "SIM_MODEL", out settingsModel) || settingsModel != "Boeing 737-NG")
                 throw new InvalidDataException("Zibo requires SIM_MODEL = \"Boeing 737-NG\".");
             AddLog("X-Plane endpoint: " + this.xplaneAddress + ":" + this.xplanePort, false, true);
         }

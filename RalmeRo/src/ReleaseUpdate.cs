@@ -29,10 +29,10 @@ public sealed class ReleaseUpdate
         release = null!;
         if (string.IsNullOrWhiteSpace(raw)) return false;
         var lines = raw.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).ToList();
-        if (!gff.TryReadField(lines, "VERSION", out string version) || !Version.TryParse(version, out Version parsed)
-            || !gff.TryReadField(lines, "DOWNLOAD_PAGE", out string page)
+        if (!ConfigFields.TryReadField(lines, "VERSION", out string version) || !Version.TryParse(version, out Version parsed)
+            || !ConfigFields.TryReadField(lines, "DOWNLOAD_PAGE", out string page)
             || !Uri.TryCreate(page, UriKind.Absolute, out Uri pageUri) || (pageUri.Scheme != Uri.UriSchemeHttp && pageUri.Scheme != Uri.UriSchemeHttps)
-            || !gff.TryReadField(lines, "FILE_NAME", out string fileName)
+            || !ConfigFields.TryReadField(lines, "FILE_NAME", out string fileName)
             || fileName.Length == 0 || fileName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
         {
             return false;

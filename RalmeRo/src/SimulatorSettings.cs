@@ -55,13 +55,13 @@ public static class SimulatorSettings
         if (xplaneAddress != null) fields.Add(new KeyValuePair<string, string>("XP_SERVER_IP", xplaneAddress));
         if (xplanePort != null) fields.Add(new KeyValuePair<string, string>("XP_PORT", xplanePort.Value.ToString()));
         if (platform != null) fields.Add(new KeyValuePair<string, string>("IFLY_PLATFORM", platform.Value.ToString()));
-        gff.WriteFields(path, fields.ToArray());
+        ConfigFields.WriteFields(path, fields.ToArray());
     }
 
     /// <summary>The key's value without quotes, trimmed; the default when it is absent or empty.</summary>
     public static string? ReadOptional(string path, string key, string? defaultValue)
     {
-        string? value = gff.ReadField(File.ReadAllLines(path).ToList(), key);
+        string? value = ConfigFields.ReadField(File.ReadAllLines(path).ToList(), key);
         return string.IsNullOrEmpty(value) ? defaultValue : value;
     }
 

@@ -8,7 +8,7 @@ namespace SimDefinitions
     /// Reads and writes the <c>KEY = "value"</c> lines of a config file. The key is the text before
     /// the first '=' (any letter case); the value has its quotes stripped and is trimmed.
     /// </summary>
-    public static class gff
+    public static class ConfigFields
     {
         public static bool TryReadField(List<string> lines, string key, out string value)
         {

@@ -109,9 +109,9 @@ namespace RalmeRo.Tests.Config
         {
             var lines = new List<string> { "OLD_XP_PORT = \"1\"", "xp_port =  \" 49001 \" " };
 
-            Assert.True(gff.TryReadField(lines, "XP_PORT", out string value));
+            Assert.True(ConfigFields.TryReadField(lines, "XP_PORT", out string value));
             Assert.Equal("49001", value);
-            Assert.False(gff.TryReadField(lines, "PORT", out _));
+            Assert.False(ConfigFields.TryReadField(lines, "PORT", out _));
         }
     }
 }
