@@ -34,13 +34,11 @@ namespace LantaVia.View
         /// </summary>
         public bool ShowDialog(ref String sIP, ref int iPort)
         {
-            bool odg = false;
-
             // Fill the boxes first, because ShowDialog blocks until the window closes.
             txIP.Text = sIP;
             txPort.Text = iPort.ToString();
             
-            odg = ShowDialog().Value;
+            ShowDialog();
             
             // Only Save sets the flag, so Cancel or closing from the title bar leaves the caller's
             // values untouched.
