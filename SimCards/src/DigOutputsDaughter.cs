@@ -344,7 +344,14 @@ namespace SimCards
 
             foreach (CancellationTokenSource pulse in pulsesToCancel)
             {
-                pulse.Cancel();
+                try
+                {
+                    pulse.Cancel();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // The pulse finished after the copy and has already released its source.
+                }
             }
         }
 

@@ -1472,7 +1472,14 @@ namespace SimCards
 
             foreach (KeyValuePair<int, CancellationTokenSource> pulse in pulses)
             {
-                pulse.Value.Cancel();
+                try
+                {
+                    pulse.Value.Cancel();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // The pulse finished after the copy and has already released its source.
+                }
             }
 
             if (!resetOutputs)

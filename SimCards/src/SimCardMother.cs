@@ -1696,11 +1696,14 @@ namespace SimCards
             lock (moOutputPulseSync)
             {
                 // The map is emptied first, so pulses completing meanwhile find no entry to
-                // remove.
+                // remove; they may still dispose their source before it is cancelled here.
                 pulses = moOutputPulseCancellations.ToArray();
                 moOutputPulseCancellations.Clear();
             }
-            foreach (var pulse in pulses) pulse.Value.Cancel();
+            foreach (var pulse in pulses)
+            {
+                try { pulse.Value.Cancel(); } catch (ObjectDisposedException) { }
+            }
             if (!resetOutputs) return;
             // Every output that had a pending pulse is driven OFF, because its own delayed OFF was
             // cancelled.

@@ -180,6 +180,25 @@ namespace RalmeRo.Tests.SimCards
         }
 
         [Fact]
+        public void ClosingAsPulsesEnd_DoesNotThrow()
+        {
+            // The close comes as the 1 ms pulses end, when some have already released their source.
+            for (int i = 0; i < 200; i++)
+            {
+                var mother = new SimCardMother(1150, "MCP");
+                var daughter = new DigOutputsDaughter(mother, SimCardBoardID.DigOutputsID1);
+                for (int iOut = 1; iOut <= 64; iOut++)
+                {
+                    mother.SendShortCmd(iOut, 1);
+                    daughter.SendShortCmd(iOut, 1);
+                }
+                Thread.Sleep(1);
+                mother.Close();
+                daughter.Dispose();
+            }
+        }
+
+        [Fact]
         public void SevenSegmentTextAndBrightness_ReachTheBoard()
         {
             using (var rig = new Rig(30005, "disp1,pwm"))
